@@ -91,7 +91,7 @@ public class Version_t : IDisposable {
     } 
   }
 
-  public string ToString() {
+  public override string ToString() {
     // The text is produced by native code and marshalled into a managed string.
     string ret = libimgPINVOKE.peak_ipl_Version_t_ToString(swigCPtr);
     if (libimgPINVOKE.SWIGPendingException.Pending) throw libimgPINVOKE.SWIGPendingException.Retrieve();

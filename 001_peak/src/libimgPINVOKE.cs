@@ -5,14 +5,14 @@ partial class libimgPINVOKE {
 
   /// <summary>
   /// Bridges native error reports into .NET exceptions through callbacks that native code invokes.
-  /// The throw leaves the callback, so the marshalling layer must unwind back into managed code.
+  /// The callback sets a pending exception, which the wrapper throws once the native call returns.
   /// </summary>
   protected class SWIGExceptionHelper {
 
     /// <summary>
-    /// Native code calls this shape to report a general failure, and the delegate throws on the
-    /// managed side. The exception surfaces after the native frame returns control through the
-    /// callback.
+    /// Native code calls this shape to report a general failure, and the delegate sets a pending
+    /// exception on the managed side. The exception surfaces after the native frame returns
+    /// control through the callback.
     /// </summary>
     public delegate void ExceptionDelegate(string message);
     /// <summary>
@@ -26,12 +26,12 @@ partial class libimgPINVOKE {
     /// native code keeps the function pointer handed over in the static constructor. If the field
     /// were removed or made local, a later native error could call into freed memory.
     /// </summary>
-    static ExceptionDelegate applicationDelegate = new ExceptionDelegate(delegate(string message) { throw new ApplicationException(message); });
+    static ExceptionDelegate applicationDelegate = new ExceptionDelegate(delegate(string message) { SWIGPendingException.Set(new ApplicationException(message, SWIGPendingException.Retrieve())); });
     /// <summary>
     /// Argument errors reported by native code reach .NET as ArgumentException with the parameter
     /// name attached. This delegate is kept alive the same way as the one above.
     /// </summary>
-    static ExceptionArgumentDelegate argumentDelegate = new ExceptionArgumentDelegate(delegate(string message, string paramName) { throw new ArgumentException(message, paramName); });
+    static ExceptionArgumentDelegate argumentDelegate = new ExceptionArgumentDelegate(delegate(string message, string paramName) { SWIGPendingException.Set(new ArgumentException(message, paramName, SWIGPendingException.Retrieve())); });
   
     /// <summary>
     /// Registration has to happen before any native call that can fail. Without it, a native error
@@ -156,11 +156,11 @@ partial class libimgPINVOKE {
     /// <summary>
     /// The delegate lives in a static field so the pointer given to native code remains callable.
     /// </summary>
-    static ExceptionDelegate applicationDelegate = new ExceptionDelegate(delegate(string message) { throw new ApplicationException(message); });
+    static ExceptionDelegate applicationDelegate = new ExceptionDelegate(delegate(string message) { SWIGPendingException.Set(new ApplicationException(message, SWIGPendingException.Retrieve())); });
     /// <summary>
     /// The delegate lives in a static field so the pointer given to native code remains callable.
     /// </summary>
-    static ExceptionArgumentDelegate argumentDelegate = new ExceptionArgumentDelegate(delegate(string message, string paramName) { throw new ArgumentException(message, paramName); });
+    static ExceptionArgumentDelegate argumentDelegate = new ExceptionArgumentDelegate(delegate(string message, string paramName) { SWIGPendingException.Set(new ArgumentException(message, paramName, SWIGPendingException.Retrieve())); });
 
     /// <summary>
     /// Both the general and the argument delegate are passed in a single call. Native code needs

@@ -8,7 +8,6 @@ using Jallavia.Hardware.Device;
 using Jallavia.Hardware.Device.Devices.Cameras;
 using Jallavia.Hardware.Device.Diagnostic;
 using Jallavia.Hardware.Device.Util;
-using Jallavia.Hardware.Device.Util.Type;
 using Camera = Jallavia.Hardware.Device.Devices.Cameras.Camera;
 using VmbCamera = AVT.VmbAPINET.Camera;
 

@@ -97,12 +97,9 @@ public class ResononAlliedVisionCamera : AlliedVisionCamera {
                     .ToDictionary(s => s[0], s => s[1].Trim());
         CameraDisplayName = _userData["Imager"];
 
-        // The base Initialize calls SetRgbBands before ResononSpecificConfiguration has set
-        // Height, OffsetY and the coefficients, so those bands use the fields' values at that
-        // point.
+        // The base Initialize calls SetRgbBands, which sets Height, OffsetY and the coefficients
+        // through ResononSpecificConfiguration before it computes the bands.
         base.Initialize(arguments);
-        
-        ResononSpecificConfiguration();
     }
 
     private void ResononSpecificConfiguration() {
@@ -131,8 +128,9 @@ public class ResononAlliedVisionCamera : AlliedVisionCamera {
             };
         }
 
-        // Wavelengths are computed from the _a, _b, _c and _yOffset fields, not from _userData.
-        RgbBands = RgbBands.FromDefault(new BandCount(ImageHeight),
+        // Wavelengths are computed from the _a, _b, _c and _yOffset fields, so they are loaded first.
+        ResononSpecificConfiguration();
+        RgbBands = Jallavia.Breeze.Api.Util.Type.RgbBands.FromDefault(new BandCount(ImageHeight),
                                         BandNames.FromSemiColonSeparatedWavelengthList(Wavelengths)!).ToCommaSeparatedString();
     }
 
