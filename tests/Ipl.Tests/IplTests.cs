@@ -7,6 +7,12 @@ public class IplTests {
   // ---- L10: image from a buffer, its pixels, lines and parts ----
 
   [Fact]
+  public void Version_PrintsItsParts() {
+    using var version = new Version_t { major = 2, minor = 5, subminor = 13 };
+    Assert.Equal("2.5.13", $"{version}");
+  }
+
+  [Fact]
   public void Image_OnCallerBuffer_ReadsPixelsLinesAndParts() {
     byte[] raw = { 0, 1, 2, 3, 10, 11, 12, 13, 20, 21, 22, 23 };
     var pin = GCHandle.Alloc(raw, GCHandleType.Pinned);
