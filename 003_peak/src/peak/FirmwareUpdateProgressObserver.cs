@@ -2,8 +2,8 @@ namespace peak
 {
 namespace core
 {
-using System;
-using System.Runtime.InteropServices;
+using global::System;
+using global::System.Runtime.InteropServices;
 
 /// <summary>
 /// An observation of firmware updating with progress informations and a final result (finished or failed). The

@@ -2,8 +2,8 @@ namespace peak
 {
 namespace core
 {
-using System;
-using System.Runtime.InteropServices;
+using global::System;
+using global::System.Runtime.InteropServices;
 
 /// <summary>
 /// Access the firmware update files from a device or a GUF file, start the firmware update and observe its process.

@@ -1,6 +1,6 @@
 namespace peak.core {
-using System;
-using System.Runtime.InteropServices;
+using global::System;
+using global::System.Runtime.InteropServices;
 
 /// <summary>
 /// Wraps one native reconnect result. The native object is deleted on dispose only while this
@@ -42,7 +42,7 @@ public class DeviceReconnectInformation : IDisposable {
 
   public void Dispose() {
     Dispose(true);
-    System.GC.SuppressFinalize(this);
+    global::System.GC.SuppressFinalize(this);
   }
 
   /// <summary>

@@ -1,6 +1,6 @@
 namespace peak.core {
-using System;
-using System.Runtime.InteropServices;
+using global::System;
+using global::System.Runtime.InteropServices;
 
 /// <summary>
 /// Meant to be used through the static CollectCTIPaths. An instance cannot free its native object
@@ -38,7 +38,7 @@ public class EnvironmentInspector : IDisposable {
 
   public void Dispose() {
     Dispose(true);
-    System.GC.SuppressFinalize(this);
+    global::System.GC.SuppressFinalize(this);
   }
 
   protected virtual void Dispose(bool disposing) {

@@ -1,6 +1,6 @@
 namespace peak.core {
-using System;
-using System.Runtime.InteropServices;
+using global::System;
+using global::System.Runtime.InteropServices;
 
 /// <summary>
 /// One received device event. When WaitForEvent creates it, the wrapper owns the native event, so
@@ -38,7 +38,7 @@ public class Event : IDisposable {
 
   public void Dispose() {
     Dispose(true);
-    System.GC.SuppressFinalize(this);
+    global::System.GC.SuppressFinalize(this);
   }
 
   protected virtual void Dispose(bool disposing) {

@@ -1,6 +1,6 @@
 namespace peak.core {
-using System;
-using System.Runtime.InteropServices;
+using global::System;
+using global::System.Runtime.InteropServices;
 
 /// <summary>
 /// Controls the queue for a single event type and is obtained from EnableEvents. Disposing it
@@ -38,7 +38,7 @@ public class EventController : IDisposable {
 
   public void Dispose() {
     Dispose(true);
-    System.GC.SuppressFinalize(this);
+    global::System.GC.SuppressFinalize(this);
   }
 
   protected virtual void Dispose(bool disposing) {

@@ -1,6 +1,6 @@
 namespace peak.core {
-using System;
-using System.Runtime.InteropServices;
+using global::System;
+using global::System.Runtime.InteropServices;
 
 public class EventSupportingModule : Module {
   private HandleRef swigCPtr;

@@ -1,6 +1,6 @@
 namespace peak.core {
-using System;
-using System.Runtime.InteropServices;
+using global::System;
+using global::System.Runtime.InteropServices;
 
 /// <summary>
 /// Describes one firmware update package. There is no swigRelease, so ownership cannot be handed to
@@ -25,7 +25,7 @@ public class FirmwareUpdateInformation : IDisposable {
 
   public void Dispose() {
     Dispose(true);
-    System.GC.SuppressFinalize(this);
+    global::System.GC.SuppressFinalize(this);
   }
 
   /// <summary>

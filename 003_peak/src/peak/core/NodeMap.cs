@@ -100,10 +100,10 @@ public class NodeMap : global::System.IDisposable {
 /// Throws a NotFoundException if the given name is not part of this node map.
 /// </returns>
   public peak.core.nodes.Node FindNode(string name) {
-    System.IntPtr cPtr = vision_apiPINVOKE.peak_core_NodeMap_FindNode(swigCPtr, name);
+    global::System.IntPtr cPtr = vision_apiPINVOKE.peak_core_NodeMap_FindNode(swigCPtr, name);
     // A zero pointer yields null rather than a wrapper. Every returned wrapper owns its native
     // node and deletes it on Dispose or finalization.
-    peak.core.nodes.Node ret = (cPtr == System.IntPtr.Zero) ? null : new peak.core.nodes.Node(cPtr, true);
+    peak.core.nodes.Node ret = (cPtr == global::System.IntPtr.Zero) ? null : new peak.core.nodes.Node(cPtr, true);
     // The wrapper is built before this check, so a native node that was returned is still owned,
     // and later released by the finalizer, even when the call ends in an exception.
     if (vision_apiPINVOKE.SWIGPendingException.Pending) throw vision_apiPINVOKE.SWIGPendingException.Retrieve();
@@ -121,9 +121,9 @@ public class NodeMap : global::System.IDisposable {
 /// Returns a nullptr the node does not exist.
 /// </returns>
   public peak.core.nodes.Node TryFindNode(string name) {
-    System.IntPtr cPtr = vision_apiPINVOKE.peak_core_NodeMap_TryFindNode(swigCPtr, name);
+    global::System.IntPtr cPtr = vision_apiPINVOKE.peak_core_NodeMap_TryFindNode(swigCPtr, name);
     // For a name that does not exist, null is the normal result here, not an error.
-    peak.core.nodes.Node ret = (cPtr == System.IntPtr.Zero) ? null : new peak.core.nodes.Node(cPtr, true);
+    peak.core.nodes.Node ret = (cPtr == global::System.IntPtr.Zero) ? null : new peak.core.nodes.Node(cPtr, true);
     if (vision_apiPINVOKE.SWIGPendingException.Pending) throw vision_apiPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -257,8 +257,8 @@ public class NodeMap : global::System.IDisposable {
     // The returned lock keeps the node map locked until it is disposed. If it is left to the
     // finalizer, the map stays locked for an unpredictable time, so callers should hold it in a
     // using block or call Dispose.
-    System.IntPtr cPtr = vision_apiPINVOKE.peak_core_NodeMap_Lock(swigCPtr);
-    NodeMap.ScopedNodeMapLock ret = (cPtr == System.IntPtr.Zero) ? null : new NodeMap.ScopedNodeMapLock(cPtr, true);
+    global::System.IntPtr cPtr = vision_apiPINVOKE.peak_core_NodeMap_Lock(swigCPtr);
+    NodeMap.ScopedNodeMapLock ret = (cPtr == global::System.IntPtr.Zero) ? null : new NodeMap.ScopedNodeMapLock(cPtr, true);
     if (vision_apiPINVOKE.SWIGPendingException.Pending) throw vision_apiPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -291,8 +291,8 @@ public class NodeMap : global::System.IDisposable {
   public NodeMap.ScopedNodeMapLock TryLock() {
     // When the map is already locked the native call returns zero and this returns null. The C++
     // style if test in the documentation corresponds to a null check here.
-    System.IntPtr cPtr = vision_apiPINVOKE.peak_core_NodeMap_TryLock(swigCPtr);
-    NodeMap.ScopedNodeMapLock ret = (cPtr == System.IntPtr.Zero) ? null : new NodeMap.ScopedNodeMapLock(cPtr, true);
+    global::System.IntPtr cPtr = vision_apiPINVOKE.peak_core_NodeMap_TryLock(swigCPtr);
+    NodeMap.ScopedNodeMapLock ret = (cPtr == global::System.IntPtr.Zero) ? null : new NodeMap.ScopedNodeMapLock(cPtr, true);
     if (vision_apiPINVOKE.SWIGPendingException.Pending) throw vision_apiPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -353,8 +353,8 @@ public class NodeMap : global::System.IDisposable {
   public peak.core.nodes.BooleanNode FindNodeBoolean(string name) {
     // Each typed find constructs a wrapper of exactly its own type, and FindNode<NodeType> depends
     // on that.
-    System.IntPtr cPtr = vision_apiPINVOKE.peak_core_NodeMap_FindNodeBoolean(swigCPtr, name);
-    peak.core.nodes.BooleanNode ret = (cPtr == System.IntPtr.Zero) ? null : new peak.core.nodes.BooleanNode(cPtr, true);
+    global::System.IntPtr cPtr = vision_apiPINVOKE.peak_core_NodeMap_FindNodeBoolean(swigCPtr, name);
+    peak.core.nodes.BooleanNode ret = (cPtr == global::System.IntPtr.Zero) ? null : new peak.core.nodes.BooleanNode(cPtr, true);
     if (vision_apiPINVOKE.SWIGPendingException.Pending) throw vision_apiPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -373,8 +373,8 @@ public class NodeMap : global::System.IDisposable {
 /// node map or if the node does not implement the requested node type.
 /// </remarks>
   public peak.core.nodes.CategoryNode FindNodeCategory(string name) {
-    System.IntPtr cPtr = vision_apiPINVOKE.peak_core_NodeMap_FindNodeCategory(swigCPtr, name);
-    peak.core.nodes.CategoryNode ret = (cPtr == System.IntPtr.Zero) ? null : new peak.core.nodes.CategoryNode(cPtr, true);
+    global::System.IntPtr cPtr = vision_apiPINVOKE.peak_core_NodeMap_FindNodeCategory(swigCPtr, name);
+    peak.core.nodes.CategoryNode ret = (cPtr == global::System.IntPtr.Zero) ? null : new peak.core.nodes.CategoryNode(cPtr, true);
     if (vision_apiPINVOKE.SWIGPendingException.Pending) throw vision_apiPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -393,8 +393,8 @@ public class NodeMap : global::System.IDisposable {
 /// node map or if the node does not implement the requested node type.
 /// </remarks>
   public peak.core.nodes.CommandNode FindNodeCommand(string name) {
-    System.IntPtr cPtr = vision_apiPINVOKE.peak_core_NodeMap_FindNodeCommand(swigCPtr, name);
-    peak.core.nodes.CommandNode ret = (cPtr == System.IntPtr.Zero) ? null : new peak.core.nodes.CommandNode(cPtr, true);
+    global::System.IntPtr cPtr = vision_apiPINVOKE.peak_core_NodeMap_FindNodeCommand(swigCPtr, name);
+    peak.core.nodes.CommandNode ret = (cPtr == global::System.IntPtr.Zero) ? null : new peak.core.nodes.CommandNode(cPtr, true);
     if (vision_apiPINVOKE.SWIGPendingException.Pending) throw vision_apiPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -413,8 +413,8 @@ public class NodeMap : global::System.IDisposable {
 /// node map or if the node does not implement the requested node type.
 /// </remarks>
   public peak.core.nodes.EnumerationEntryNode FindNodeEnumerationEntry(string name) {
-    System.IntPtr cPtr = vision_apiPINVOKE.peak_core_NodeMap_FindNodeEnumerationEntry(swigCPtr, name);
-    peak.core.nodes.EnumerationEntryNode ret = (cPtr == System.IntPtr.Zero) ? null : new peak.core.nodes.EnumerationEntryNode(cPtr, true);
+    global::System.IntPtr cPtr = vision_apiPINVOKE.peak_core_NodeMap_FindNodeEnumerationEntry(swigCPtr, name);
+    peak.core.nodes.EnumerationEntryNode ret = (cPtr == global::System.IntPtr.Zero) ? null : new peak.core.nodes.EnumerationEntryNode(cPtr, true);
     if (vision_apiPINVOKE.SWIGPendingException.Pending) throw vision_apiPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -433,8 +433,8 @@ public class NodeMap : global::System.IDisposable {
 /// node map or if the node does not implement the requested node type.
 /// </remarks>
   public peak.core.nodes.EnumerationNode FindNodeEnumeration(string name) {
-    System.IntPtr cPtr = vision_apiPINVOKE.peak_core_NodeMap_FindNodeEnumeration(swigCPtr, name);
-    peak.core.nodes.EnumerationNode ret = (cPtr == System.IntPtr.Zero) ? null : new peak.core.nodes.EnumerationNode(cPtr, true);
+    global::System.IntPtr cPtr = vision_apiPINVOKE.peak_core_NodeMap_FindNodeEnumeration(swigCPtr, name);
+    peak.core.nodes.EnumerationNode ret = (cPtr == global::System.IntPtr.Zero) ? null : new peak.core.nodes.EnumerationNode(cPtr, true);
     if (vision_apiPINVOKE.SWIGPendingException.Pending) throw vision_apiPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -453,8 +453,8 @@ public class NodeMap : global::System.IDisposable {
 /// node map or if the node does not implement the requested node type.
 /// </remarks>
   public peak.core.nodes.FloatNode FindNodeFloat(string name) {
-    System.IntPtr cPtr = vision_apiPINVOKE.peak_core_NodeMap_FindNodeFloat(swigCPtr, name);
-    peak.core.nodes.FloatNode ret = (cPtr == System.IntPtr.Zero) ? null : new peak.core.nodes.FloatNode(cPtr, true);
+    global::System.IntPtr cPtr = vision_apiPINVOKE.peak_core_NodeMap_FindNodeFloat(swigCPtr, name);
+    peak.core.nodes.FloatNode ret = (cPtr == global::System.IntPtr.Zero) ? null : new peak.core.nodes.FloatNode(cPtr, true);
     if (vision_apiPINVOKE.SWIGPendingException.Pending) throw vision_apiPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -473,8 +473,8 @@ public class NodeMap : global::System.IDisposable {
 /// node map or if the node does not implement the requested node type.
 /// </remarks>
   public peak.core.nodes.IntegerNode FindNodeInteger(string name) {
-    System.IntPtr cPtr = vision_apiPINVOKE.peak_core_NodeMap_FindNodeInteger(swigCPtr, name);
-    peak.core.nodes.IntegerNode ret = (cPtr == System.IntPtr.Zero) ? null : new peak.core.nodes.IntegerNode(cPtr, true);
+    global::System.IntPtr cPtr = vision_apiPINVOKE.peak_core_NodeMap_FindNodeInteger(swigCPtr, name);
+    peak.core.nodes.IntegerNode ret = (cPtr == global::System.IntPtr.Zero) ? null : new peak.core.nodes.IntegerNode(cPtr, true);
     if (vision_apiPINVOKE.SWIGPendingException.Pending) throw vision_apiPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -493,8 +493,8 @@ public class NodeMap : global::System.IDisposable {
 /// node map or if the node does not implement the requested node type.
 /// </remarks>
   public peak.core.nodes.RegisterNode FindNodeRegister(string name) {
-    System.IntPtr cPtr = vision_apiPINVOKE.peak_core_NodeMap_FindNodeRegister(swigCPtr, name);
-    peak.core.nodes.RegisterNode ret = (cPtr == System.IntPtr.Zero) ? null : new peak.core.nodes.RegisterNode(cPtr, true);
+    global::System.IntPtr cPtr = vision_apiPINVOKE.peak_core_NodeMap_FindNodeRegister(swigCPtr, name);
+    peak.core.nodes.RegisterNode ret = (cPtr == global::System.IntPtr.Zero) ? null : new peak.core.nodes.RegisterNode(cPtr, true);
     if (vision_apiPINVOKE.SWIGPendingException.Pending) throw vision_apiPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -513,8 +513,8 @@ public class NodeMap : global::System.IDisposable {
 /// node map or if the node does not implement the requested node type.
 /// </remarks>
   public peak.core.nodes.StringNode FindNodeString(string name) {
-    System.IntPtr cPtr = vision_apiPINVOKE.peak_core_NodeMap_FindNodeString(swigCPtr, name);
-    peak.core.nodes.StringNode ret = (cPtr == System.IntPtr.Zero) ? null : new peak.core.nodes.StringNode(cPtr, true);
+    global::System.IntPtr cPtr = vision_apiPINVOKE.peak_core_NodeMap_FindNodeString(swigCPtr, name);
+    peak.core.nodes.StringNode ret = (cPtr == global::System.IntPtr.Zero) ? null : new peak.core.nodes.StringNode(cPtr, true);
     if (vision_apiPINVOKE.SWIGPendingException.Pending) throw vision_apiPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -582,8 +582,8 @@ public class NodeMap : global::System.IDisposable {
 /// The node with the given name
 /// </returns>
   public peak.core.nodes.BooleanNode TryFindNodeBoolean(string name) {
-    System.IntPtr cPtr = vision_apiPINVOKE.peak_core_NodeMap_TryFindNodeBoolean(swigCPtr, name);
-    peak.core.nodes.BooleanNode ret = (cPtr == System.IntPtr.Zero) ? null : new peak.core.nodes.BooleanNode(cPtr, true);
+    global::System.IntPtr cPtr = vision_apiPINVOKE.peak_core_NodeMap_TryFindNodeBoolean(swigCPtr, name);
+    peak.core.nodes.BooleanNode ret = (cPtr == global::System.IntPtr.Zero) ? null : new peak.core.nodes.BooleanNode(cPtr, true);
     if (vision_apiPINVOKE.SWIGPendingException.Pending) throw vision_apiPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -598,8 +598,8 @@ public class NodeMap : global::System.IDisposable {
 /// The node with the given name
 /// </returns>
   public peak.core.nodes.CategoryNode TryFindNodeCategory(string name) {
-    System.IntPtr cPtr = vision_apiPINVOKE.peak_core_NodeMap_TryFindNodeCategory(swigCPtr, name);
-    peak.core.nodes.CategoryNode ret = (cPtr == System.IntPtr.Zero) ? null : new peak.core.nodes.CategoryNode(cPtr, true);
+    global::System.IntPtr cPtr = vision_apiPINVOKE.peak_core_NodeMap_TryFindNodeCategory(swigCPtr, name);
+    peak.core.nodes.CategoryNode ret = (cPtr == global::System.IntPtr.Zero) ? null : new peak.core.nodes.CategoryNode(cPtr, true);
     if (vision_apiPINVOKE.SWIGPendingException.Pending) throw vision_apiPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -614,8 +614,8 @@ public class NodeMap : global::System.IDisposable {
 /// The node with the given name
 /// </returns>
   public peak.core.nodes.CommandNode TryFindNodeCommand(string name) {
-    System.IntPtr cPtr = vision_apiPINVOKE.peak_core_NodeMap_TryFindNodeCommand(swigCPtr, name);
-    peak.core.nodes.CommandNode ret = (cPtr == System.IntPtr.Zero) ? null : new peak.core.nodes.CommandNode(cPtr, true);
+    global::System.IntPtr cPtr = vision_apiPINVOKE.peak_core_NodeMap_TryFindNodeCommand(swigCPtr, name);
+    peak.core.nodes.CommandNode ret = (cPtr == global::System.IntPtr.Zero) ? null : new peak.core.nodes.CommandNode(cPtr, true);
     if (vision_apiPINVOKE.SWIGPendingException.Pending) throw vision_apiPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -630,8 +630,8 @@ public class NodeMap : global::System.IDisposable {
 /// The node with the given name
 /// </returns>
   public peak.core.nodes.EnumerationEntryNode TryFindNodeEnumerationEntry(string name) {
-    System.IntPtr cPtr = vision_apiPINVOKE.peak_core_NodeMap_TryFindNodeEnumerationEntry(swigCPtr, name);
-    peak.core.nodes.EnumerationEntryNode ret = (cPtr == System.IntPtr.Zero) ? null : new peak.core.nodes.EnumerationEntryNode(cPtr, true);
+    global::System.IntPtr cPtr = vision_apiPINVOKE.peak_core_NodeMap_TryFindNodeEnumerationEntry(swigCPtr, name);
+    peak.core.nodes.EnumerationEntryNode ret = (cPtr == global::System.IntPtr.Zero) ? null : new peak.core.nodes.EnumerationEntryNode(cPtr, true);
     if (vision_apiPINVOKE.SWIGPendingException.Pending) throw vision_apiPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -646,8 +646,8 @@ public class NodeMap : global::System.IDisposable {
 /// The node with the given name
 /// </returns>
   public peak.core.nodes.EnumerationNode TryFindNodeEnumeration(string name) {
-    System.IntPtr cPtr = vision_apiPINVOKE.peak_core_NodeMap_TryFindNodeEnumeration(swigCPtr, name);
-    peak.core.nodes.EnumerationNode ret = (cPtr == System.IntPtr.Zero) ? null : new peak.core.nodes.EnumerationNode(cPtr, true);
+    global::System.IntPtr cPtr = vision_apiPINVOKE.peak_core_NodeMap_TryFindNodeEnumeration(swigCPtr, name);
+    peak.core.nodes.EnumerationNode ret = (cPtr == global::System.IntPtr.Zero) ? null : new peak.core.nodes.EnumerationNode(cPtr, true);
     if (vision_apiPINVOKE.SWIGPendingException.Pending) throw vision_apiPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -662,8 +662,8 @@ public class NodeMap : global::System.IDisposable {
 /// The node with the given name
 /// </returns>
   public peak.core.nodes.FloatNode TryFindNodeFloat(string name) {
-    System.IntPtr cPtr = vision_apiPINVOKE.peak_core_NodeMap_TryFindNodeFloat(swigCPtr, name);
-    peak.core.nodes.FloatNode ret = (cPtr == System.IntPtr.Zero) ? null : new peak.core.nodes.FloatNode(cPtr, true);
+    global::System.IntPtr cPtr = vision_apiPINVOKE.peak_core_NodeMap_TryFindNodeFloat(swigCPtr, name);
+    peak.core.nodes.FloatNode ret = (cPtr == global::System.IntPtr.Zero) ? null : new peak.core.nodes.FloatNode(cPtr, true);
     if (vision_apiPINVOKE.SWIGPendingException.Pending) throw vision_apiPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -678,8 +678,8 @@ public class NodeMap : global::System.IDisposable {
 /// The node with the given name
 /// </returns>
   public peak.core.nodes.IntegerNode TryFindNodeInteger(string name) {
-    System.IntPtr cPtr = vision_apiPINVOKE.peak_core_NodeMap_TryFindNodeInteger(swigCPtr, name);
-    peak.core.nodes.IntegerNode ret = (cPtr == System.IntPtr.Zero) ? null : new peak.core.nodes.IntegerNode(cPtr, true);
+    global::System.IntPtr cPtr = vision_apiPINVOKE.peak_core_NodeMap_TryFindNodeInteger(swigCPtr, name);
+    peak.core.nodes.IntegerNode ret = (cPtr == global::System.IntPtr.Zero) ? null : new peak.core.nodes.IntegerNode(cPtr, true);
     if (vision_apiPINVOKE.SWIGPendingException.Pending) throw vision_apiPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -694,8 +694,8 @@ public class NodeMap : global::System.IDisposable {
 /// The node with the given name
 /// </returns>
   public peak.core.nodes.RegisterNode TryFindNodeRegister(string name) {
-    System.IntPtr cPtr = vision_apiPINVOKE.peak_core_NodeMap_TryFindNodeRegister(swigCPtr, name);
-    peak.core.nodes.RegisterNode ret = (cPtr == System.IntPtr.Zero) ? null : new peak.core.nodes.RegisterNode(cPtr, true);
+    global::System.IntPtr cPtr = vision_apiPINVOKE.peak_core_NodeMap_TryFindNodeRegister(swigCPtr, name);
+    peak.core.nodes.RegisterNode ret = (cPtr == global::System.IntPtr.Zero) ? null : new peak.core.nodes.RegisterNode(cPtr, true);
     if (vision_apiPINVOKE.SWIGPendingException.Pending) throw vision_apiPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -710,8 +710,8 @@ public class NodeMap : global::System.IDisposable {
 /// The node with the given name
 /// </returns>
   public peak.core.nodes.StringNode TryFindNodeString(string name) {
-    System.IntPtr cPtr = vision_apiPINVOKE.peak_core_NodeMap_TryFindNodeString(swigCPtr, name);
-    peak.core.nodes.StringNode ret = (cPtr == System.IntPtr.Zero) ? null : new peak.core.nodes.StringNode(cPtr, true);
+    global::System.IntPtr cPtr = vision_apiPINVOKE.peak_core_NodeMap_TryFindNodeString(swigCPtr, name);
+    peak.core.nodes.StringNode ret = (cPtr == global::System.IntPtr.Zero) ? null : new peak.core.nodes.StringNode(cPtr, true);
     if (vision_apiPINVOKE.SWIGPendingException.Pending) throw vision_apiPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

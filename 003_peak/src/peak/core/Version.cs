@@ -1,6 +1,6 @@
 namespace peak.core {
-using System;
-using System.Runtime.InteropServices;
+using global::System;
+using global::System.Runtime.InteropServices;
 
 /// <summary>
 /// Wraps a native version object made of major, minor and subminor parts. It frees that object only

@@ -63,7 +63,7 @@ namespace peak.core.@file {
         /// The handle is owned before the error check. If the constructor throws, the finalizer
         /// still deletes any non-zero native pointer.
         /// </summary>
-        public FileAdapter(peak.core.nodes.NodeMap nodeMap, string fileName) : this(vision_apiPINVOKE.new_peak_core_file_FileAdapter(peak.core.nodes.NodeMap.getCPtr(nodeMap), fileName), true) {
+        public FileAdapter(peak.core.NodeMap nodeMap, string fileName) : this(vision_apiPINVOKE.new_peak_core_file_FileAdapter(peak.core.NodeMap.getCPtr(nodeMap), fileName), true) {
           if (vision_apiPINVOKE.SWIGPendingException.Pending) throw vision_apiPINVOKE.SWIGPendingException.Retrieve();
         }
 
@@ -111,8 +111,8 @@ namespace peak.core.@file {
         /// The returned name list is owned by its wrapper and released when that wrapper is
         /// disposed.
         /// </summary>
-        public static std.StringCollection AvailableFileNames(peak.core.nodes.NodeMap nodeMap) {
-          std.StringCollection ret = new std.StringCollection(vision_apiPINVOKE.peak_core_file_FileAdapter_AvailableFileNames(peak.core.nodes.NodeMap.getCPtr(nodeMap)), true);
+        public static std.StringCollection AvailableFileNames(peak.core.NodeMap nodeMap) {
+          std.StringCollection ret = new std.StringCollection(vision_apiPINVOKE.peak_core_file_FileAdapter_AvailableFileNames(peak.core.NodeMap.getCPtr(nodeMap)), true);
           if (vision_apiPINVOKE.SWIGPendingException.Pending) throw vision_apiPINVOKE.SWIGPendingException.Retrieve();
           return ret;
         }

@@ -1,6 +1,6 @@
 namespace peak.core.nodes {
-using System;
-using System.Runtime.InteropServices;
+using global::System;
+using global::System.Runtime.InteropServices;
 
 /// <summary>
 /// Holds two handles: its own typed pointer, and an upcast pointer held by Node. Each is released

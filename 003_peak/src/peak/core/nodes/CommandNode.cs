@@ -1,6 +1,6 @@
 namespace peak.core.nodes {
-using System;
-using System.Runtime.InteropServices;
+using global::System;
+using global::System.Runtime.InteropServices;
 
 /// <summary>
 /// Holds its own typed pointer plus the upcast pointer owned by Node. The two are released

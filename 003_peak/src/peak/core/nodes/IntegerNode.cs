@@ -1,6 +1,6 @@
 namespace peak.core.nodes {
-  using System;
-  using System.Runtime.InteropServices;
+  using global::System;
+  using global::System.Runtime.InteropServices;
   
 public class IntegerNode : Node {
   private HandleRef swigCPtr;

@@ -1,0 +1,108 @@
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Base for a handler told when a descriptor's device is opened. Override call to receive the device.
+/// </summary>
+internal abstract class DeviceDescriptorDeviceOpened : IDisposable {
+  private HandleRef swigCPtr;
+  protected bool swigCMemOwn;
+  public void Dispose(){
+    Dispose(true);
+    System.GC.SuppressFinalize(this);
+  }
+  internal DeviceDescriptorDeviceOpened(IntPtr cPtr, bool cMemoryOwn) {
+    swigCMemOwn = cMemoryOwn;
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  public static HandleRef getCPtr(DeviceDescriptorDeviceOpened obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  /// <summary>
+  /// After this returns, the caller owns the native object. This wrapper keeps no handle and
+  /// deletes nothing.
+  /// </summary>
+  public static HandleRef swigRelease(DeviceDescriptorDeviceOpened obj) {
+    if (obj != null) {
+      if (!obj.swigCMemOwn)
+        throw new System.ApplicationException("Cannot release ownership as memory is not owned");
+      HandleRef ptr = obj.swigCPtr;
+      obj.swigCMemOwn = false;
+      obj.Dispose();
+      return ptr;
+    } else {
+      return new HandleRef(null, IntPtr.Zero);
+    }
+  }
+
+  ~DeviceDescriptorDeviceOpened() {
+    Dispose(false);
+  }
+
+  protected virtual void Dispose(bool disposing) {
+    lock(this) {
+      if (swigCPtr.Handle != IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          vision_apiPINVOKE.delete_DeviceDescriptorDeviceOpened(swigCPtr);
+        }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+    }
+  }
+
+  /// <summary>
+  /// A pending native exception is thrown before SwigDirectorConnect, so a failed construction
+  /// never connects a director.
+  /// </summary>
+  public DeviceDescriptorDeviceOpened() : this(vision_apiPINVOKE.new_DeviceDescriptorDeviceOpened(), true) {
+    if (vision_apiPINVOKE.SWIGPendingException.Pending) throw vision_apiPINVOKE.SWIGPendingException.Retrieve();
+    SwigDirectorConnect();
+  }
+
+  public delegate void SwigDelegateDeviceDescriptorDeviceOpened_0(IntPtr arg0);
+
+  /// <summary>
+  /// Held here so the garbage collector does not reclaim the delegate while native code can still
+  /// call it.
+  /// </summary>
+  private SwigDelegateDeviceDescriptorDeviceOpened_0 swigDelegate0;
+
+  private void SwigDirectorConnect() {
+    if (SwigDerivedClassHasMethod("call", swigMethodTypes0))
+      swigDelegate0 = new SwigDelegateDeviceDescriptorDeviceOpened_0(SwigDirectorMethodcall);
+    vision_apiPINVOKE.DeviceDescriptorDeviceOpened_director_connect(swigCPtr, swigDelegate0);
+  }
+
+  private bool SwigDerivedClassHasMethod(string methodName, System.Type[] methodTypes) {
+    System.Reflection.MethodInfo[] methodInfos = this.GetType().GetMethods(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public);
+    foreach (System.Reflection.MethodInfo methodInfo in methodInfos) {
+      if (methodInfo.DeclaringType == null || methodInfo.Name != methodName)
+        continue;
+      System.Reflection.ParameterInfo[] parameters = methodInfo.GetParameters();
+      if (parameters.Length != methodTypes.Length)
+        continue;
+      bool parametersMatch = true;
+      for (int i = 0; i < parameters.Length; i++) {
+        if (parameters[i].ParameterType != methodTypes[i]) {
+          parametersMatch = false;
+          break;
+        }
+      }
+      if (parametersMatch && methodInfo.IsVirtual && methodInfo.DeclaringType.IsSubclassOf(typeof(DeviceDescriptorDeviceOpened)) && methodInfo.DeclaringType != methodInfo.GetBaseDefinition().DeclaringType)
+        return true;
+    }
+    return false;
+  }
+
+  private void SwigDirectorMethodcall(IntPtr arg0) {
+    // A zero pointer becomes null, so an override must handle a null device.
+    call((arg0 == IntPtr.Zero) ? null : new peak.core.Device(arg0, true));
+  }
+
+  protected abstract void call(peak.core.Device arg0);
+
+  private static System.Type[] swigMethodTypes0 = new System.Type[]{ typeof(peak.core.Device) };
+}

@@ -1,0 +1,109 @@
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Base for a handler told when a device the manager lost comes back. Override call to receive its
+/// descriptor and the reconnect information.
+/// </summary>
+internal abstract class DeviceManagerDeviceReconnected : IDisposable {
+  private HandleRef swigCPtr;
+  protected bool swigCMemOwn;
+  public void Dispose(){
+    Dispose(true);
+    System.GC.SuppressFinalize(this);
+  }
+  internal DeviceManagerDeviceReconnected(IntPtr cPtr, bool cMemoryOwn) {
+    swigCMemOwn = cMemoryOwn;
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  public static HandleRef getCPtr(DeviceManagerDeviceReconnected obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  /// <summary>
+  /// After this returns, the caller owns the native object. This wrapper keeps no handle and
+  /// deletes nothing.
+  /// </summary>
+  public static HandleRef swigRelease(DeviceManagerDeviceReconnected obj) {
+    if (obj != null) {
+      if (!obj.swigCMemOwn)
+        throw new System.ApplicationException("Cannot release ownership as memory is not owned");
+      HandleRef ptr = obj.swigCPtr;
+      obj.swigCMemOwn = false;
+      obj.Dispose();
+      return ptr;
+    } else {
+      return new HandleRef(null, IntPtr.Zero);
+    }
+  }
+
+  ~DeviceManagerDeviceReconnected() {
+    Dispose(false);
+  }
+
+  protected virtual void Dispose(bool disposing) {
+    lock(this) {
+      if (swigCPtr.Handle != IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          vision_apiPINVOKE.delete_DeviceManagerDeviceReconnected(swigCPtr);
+        }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+    }
+  }
+
+  /// <summary>
+  /// A pending native exception is thrown before SwigDirectorConnect, so a failed construction
+  /// never connects a director.
+  /// </summary>
+  public DeviceManagerDeviceReconnected() : this(vision_apiPINVOKE.new_DeviceManagerDeviceReconnected(), true) {
+    if (vision_apiPINVOKE.SWIGPendingException.Pending) throw vision_apiPINVOKE.SWIGPendingException.Retrieve();
+    SwigDirectorConnect();
+  }
+
+  public delegate void SwigDelegateDeviceManagerDeviceReconnected_0(IntPtr arg0, IntPtr arg1);
+
+  /// <summary>
+  /// Held here so the garbage collector does not reclaim the delegate while native code can still
+  /// call it.
+  /// </summary>
+  private SwigDelegateDeviceManagerDeviceReconnected_0 swigDelegate0;
+
+  private void SwigDirectorConnect() {
+    if (SwigDerivedClassHasMethod("call", swigMethodTypes0))
+      swigDelegate0 = new SwigDelegateDeviceManagerDeviceReconnected_0(SwigDirectorMethodcall);
+    vision_apiPINVOKE.DeviceManagerDeviceReconnected_director_connect(swigCPtr, swigDelegate0);
+  }
+
+  private bool SwigDerivedClassHasMethod(string methodName, System.Type[] methodTypes) {
+    System.Reflection.MethodInfo[] methodInfos = this.GetType().GetMethods(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public);
+    foreach (System.Reflection.MethodInfo methodInfo in methodInfos) {
+      if (methodInfo.DeclaringType == null || methodInfo.Name != methodName)
+        continue;
+      System.Reflection.ParameterInfo[] parameters = methodInfo.GetParameters();
+      if (parameters.Length != methodTypes.Length)
+        continue;
+      bool parametersMatch = true;
+      for (int i = 0; i < parameters.Length; i++) {
+        if (parameters[i].ParameterType != methodTypes[i]) {
+          parametersMatch = false;
+          break;
+        }
+      }
+      if (parametersMatch && methodInfo.IsVirtual && methodInfo.DeclaringType.IsSubclassOf(typeof(DeviceManagerDeviceReconnected)) && methodInfo.DeclaringType != methodInfo.GetBaseDefinition().DeclaringType)
+        return true;
+    }
+    return false;
+  }
+
+  private void SwigDirectorMethodcall(IntPtr arg0, IntPtr arg1) {
+    // Only arg0 maps a zero pointer to null; arg1 is always wrapped.
+    call((arg0 == IntPtr.Zero) ? null : new peak.core.DeviceDescriptor(arg0, true), new peak.core.DeviceReconnectInformation(arg1, true));
+  }
+
+  protected abstract void call(peak.core.DeviceDescriptor arg0, peak.core.DeviceReconnectInformation arg1);
+
+  private static System.Type[] swigMethodTypes0 = new System.Type[]{ typeof(peak.core.DeviceDescriptor), typeof(peak.core.DeviceReconnectInformation) };
+}
