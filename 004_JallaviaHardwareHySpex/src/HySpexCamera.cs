@@ -372,7 +372,7 @@ public class HySpexCamera : Device.Devices.Cameras.Camera, IModes, ITemperatureC
 
     public override DataSize DataSize => DataSize.UInt16;
 
-    public override Interleave Interleave => Interleave.Bil;
+    public override Interleave Interleave => Interleave.BIL;
 
     public override string GetName => "HySpex SDK";
 

@@ -114,7 +114,7 @@ public class HySpexCoreScannerTableMotor : HySpexStepperTableMotor
             Logger.Debug("Activating LWIR");
             Move(_lwirLocation, MotorDriveMode.Relative, Direction, movementSpeed, timeout);
             ThreadUtil.AwaitOrThrow(
-                startSpecificCameraByCameraId!((int)Sensor.MWIR, (int)CameraMode.Snapshot),
+                startSpecificCameraByCameraId!((int)Sensor.LWIR, (int)CameraMode.Snapshot),
                 new Time.Seconds(30),
                 "Task timeout");
             
@@ -122,14 +122,14 @@ public class HySpexCoreScannerTableMotor : HySpexStepperTableMotor
             // plus two steps. For example, a base of 100 with a step of 30 gives 100, 130 and 160.
             Move(_lwirLocation + _lwirMoveBetweenCapture, MotorDriveMode.Relative, Direction, movementSpeed, timeout);
             ThreadUtil.AwaitOrThrow(
-                startSpecificCameraByCameraId!((int)Sensor.MWIR, (int)CameraMode.Snapshot),
+                startSpecificCameraByCameraId!((int)Sensor.LWIR, (int)CameraMode.Snapshot),
                 new Time.Seconds(30),
                 "Task timeout");
 
             Move(_lwirLocation + _lwirMoveBetweenCapture*2, MotorDriveMode.Relative, Direction, movementSpeed,
                 timeout);
             ThreadUtil.AwaitOrThrow(
-                startSpecificCameraByCameraId!((int)Sensor.MWIR, (int)CameraMode.Snapshot),
+                startSpecificCameraByCameraId!((int)Sensor.LWIR, (int)CameraMode.Snapshot),
                 new Time.Seconds(30),
                 "Task timeout");
         }
@@ -138,21 +138,21 @@ public class HySpexCoreScannerTableMotor : HySpexStepperTableMotor
         {
             Move(_mwirLocation, MotorDriveMode.Relative, Direction, movementSpeed, timeout);
             ThreadUtil.AwaitOrThrow(
-                startSpecificCameraByCameraId!((int)Sensor.LWIR, (int)CameraMode.Snapshot),
+                startSpecificCameraByCameraId!((int)Sensor.MWIR, (int)CameraMode.Snapshot),
                 new Time.Seconds(30),
                 "Task timeout");
             
             Move(_mwirLocation + _mwirMoveBetweenCapture, MotorDriveMode.Relative, Direction, movementSpeed,
                 timeout);
             ThreadUtil.AwaitOrThrow(
-                startSpecificCameraByCameraId!((int)Sensor.LWIR, (int)CameraMode.Snapshot),
+                startSpecificCameraByCameraId!((int)Sensor.MWIR, (int)CameraMode.Snapshot),
                 new Time.Seconds(30),
                 "Task timeout");
 
             Move(_mwirLocation + _mwirMoveBetweenCapture*2, MotorDriveMode.Relative, Direction, movementSpeed,
                 timeout);
             ThreadUtil.AwaitOrThrow(
-                startSpecificCameraByCameraId!((int)Sensor.LWIR, (int)CameraMode.Snapshot),
+                startSpecificCameraByCameraId!((int)Sensor.MWIR, (int)CameraMode.Snapshot),
                 new Time.Seconds(30),
                 "Task timeout");
         }

@@ -343,7 +343,7 @@ public class HySpexStepperTableMotor : MotorDriver
             }
 
             SerialPortName = "Auto";
-            Stop();
+            if (_translationStage != null) Stop();
         }
 
         // A focus stage on its own is not enough: a translation stage is required.
