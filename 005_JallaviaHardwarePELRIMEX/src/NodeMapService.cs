@@ -1,5 +1,5 @@
 using Jallavia.Breeze.Api.ErrorHandling;
-using Jallavia.Hardware.Device.Devices.Cameras.Camera;
+using static Jallavia.Hardware.Device.Devices.Cameras.Camera;
 using NLog;
 using peak.core;
 using peak.core.nodes;
@@ -21,7 +21,7 @@ namespace Jallavia.Hardware.PELRIMEX
             _camera = camera;
         }
 
-        public NodeMap NodeMap { get; init; }
+        public NodeMap NodeMap { get; set; }
 
         private static void SetValue(FloatNode node, float value)
         {
@@ -81,13 +81,13 @@ namespace Jallavia.Hardware.PELRIMEX
         }
 
         /// <summary>
-        /// Reinitialising the camera is expected to refresh the handles that FindNode resolves;
-        /// nothing here replaces NodeMap itself.
+        /// Reinitialises the camera and takes over the reopened device's node map, so the retry
+        /// resolves its nodes on the new handles.
         /// </summary>
         private void SetNewNodeMap()
         {
             Logger.Warn("PEAK_RETURN_CODE_INVALID_HANDLE - Reinitializing");
-            _camera.ReInitialize();
+            NodeMap = _camera.ReInitialize();
         }
 
         public void SetValue(string nodeName, string enumValue)

@@ -12,6 +12,9 @@ using Jallavia.Breeze.Api.ErrorHandling;
 
 namespace Jallavia.Hardware.PELRIMEX;
 
+// Inside the namespace, so it is found before the namespace Jallavia.Hardware.Device.
+using Device = peak.core.Device;
+
 public class PELRIMEXCamera(IRuntime runtime) : Camera(runtime)
 {
     private static readonly Logger Logger = LogManager.GetCurrentClassLogger();
@@ -58,7 +61,7 @@ public class PELRIMEXCamera(IRuntime runtime) : Camera(runtime)
         bool isReconnectEnabled = false;
         try
         {
-            isReconnectEnabled = _nodeMapService.GetValueBool("IsReconnectEnabled");
+            isReconnectEnabled = _nodeMapService.GetValueBool("ReconnectEnable");
         }
         catch (Exception)
         {
@@ -81,7 +84,7 @@ public class PELRIMEXCamera(IRuntime runtime) : Camera(runtime)
     public override Interleave Interleave { get; } = Interleave.BIL;
     public override string GetName => "PELRIMEX Camera";
     public override string GetCameraType => DeviceType;
-    public override string RgbBands { get; } = "2;1;0";
+    public override string RgbBands => "2;1;0";
 
     public float AnalogGain
     {
@@ -333,13 +336,14 @@ public class PELRIMEXCamera(IRuntime runtime) : Camera(runtime)
 
     public override CameraCaptureType Type => _isSnapShot ? CameraCaptureType.SnapShot : CameraCaptureType.LineScan;
 
-    public void ReInitialize()
+    public NodeMap ReInitialize()
     {
         try
         {
             _device?.Dispose();
             _device = GetDeviceDescriptor().OpenDevice(DeviceAccessType.Control);
             _nodeMapService = new NodeMapService(this) { NodeMap = _device.RemoteDevice().NodeMaps()[0] };
+            return ((NodeMapService)_nodeMapService).NodeMap;
         }
         catch (Exception ex)
         {
@@ -445,10 +449,10 @@ public class PELRIMEXCamera(IRuntime runtime) : Camera(runtime)
         else
         {
             // Linescan settings
-            _nodeMapService.SetValue("OffsetY", arguments.GetValueInt("OffsetY", 760));
             // Line-scan mode always reads a fixed band 4 rows high, starting at OffsetY (default
             // 760), which CaptureFrame averages into one line.
             _nodeMapService.SetValue("Height", 4);
+            _nodeMapService.SetValue("OffsetY", arguments.GetValueInt("OffsetY", 760));
             SpatialROI = arguments.GetValue("SpatialROIX");
         }
 
@@ -531,7 +535,7 @@ public class PELRIMEXCamera(IRuntime runtime) : Camera(runtime)
             var numBuffers = Math.Max(dataStream.NumBuffersAnnouncedMinRequired(), prevNumBuffersAnnounced);
             for (var i = 0; i < numBuffers; ++i)
             {
-                var buffer = dataStream.AllocAndAnnounceBuffer(correctBufferSize);
+                var buffer = dataStream.AllocAndAnnounceBuffer(correctBufferSize, IntPtr.Zero);
                 dataStream.QueueBuffer(buffer);
             }
 
@@ -622,7 +626,7 @@ public class PELRIMEXCamera(IRuntime runtime) : Camera(runtime)
         var numBuffersAnnouncedMinRequired = _dataStream.NumBuffersAnnouncedMinRequired();
         for (var count = 0; (ulong)count < numBuffersAnnouncedMinRequired; ++count)
         {
-            var buffer = _dataStream.AllocAndAnnounceBuffer((uint)payloadSize);
+            var buffer = _dataStream.AllocAndAnnounceBuffer((uint)payloadSize, IntPtr.Zero);
             _dataStream.QueueBuffer(buffer);
         }
 
@@ -645,7 +649,7 @@ public class PELRIMEXCamera(IRuntime runtime) : Camera(runtime)
         // The raw frame is wrapped without copying and demosaiced from a BGGR pattern into the
         // reusable 8-bit three-channel image, so the buffer has to stay unqueued until this
         // conversion and the readout below have finished.
-        Cv2.CvtColor(InputArray.Create(Mat.FromPixelData(_rgbImageHeight, _imageWidth, MatType.CV_8UC1, buffer.BasePtr())), _rgbImage, ColorConversionCodes.BayerBGGR2RGB);
+        Cv2.CvtColor(InputArray.Create(Mat.FromPixelData(_rgbImageHeight, _imageWidth, MatType.CV_8UC1, buffer.BasePtr())), _rgbImage, ColorConversionCodes.BayerRG2RGB);
 
         if (_isSnapShot)
         {
