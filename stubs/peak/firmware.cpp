@@ -165,17 +165,6 @@ static int hooked = (addNodeMapHook([](NodeMapObj& m, DeviceObj& d) {
 
 using namespace standin;
 
-#define DIRECTOR(Name)                                                                              \
-  PEAK_API void* CSharp_new_##Name() { return new Director(); }                                      \
-  PEAK_API void CSharp_delete_##Name(Director* d) {                                                  \
-    GUARD;                                                                                           \
-    d->dead = true;                                                                                  \
-    d->fn = nullptr;                                                                                 \
-  }                                                                                                  \
-  PEAK_API void CSharp_##Name##_director_connect(Director* d, void* fn) {                            \
-    GUARD;                                                                                           \
-    d->fn = fn;                                                                                      \
-  }
 DIRECTOR(FirmwareUpdateProgressObserverUpdateStarted)
 DIRECTOR(FirmwareUpdateProgressObserverUpdateStepStarted)
 DIRECTOR(FirmwareUpdateProgressObserverUpdateStepProgressChanged)
@@ -183,11 +172,6 @@ DIRECTOR(FirmwareUpdateProgressObserverUpdateStepFinished)
 DIRECTOR(FirmwareUpdateProgressObserverUpdateFinished)
 DIRECTOR(FirmwareUpdateProgressObserverUpdateFailed)
 
-#define DELETE_HANDLE(Name)                                                                          \
-  PEAK_API void CSharp_delete_##Name(Ref* r) {                                                       \
-    GUARD;                                                                                           \
-    delete r;                                                                                        \
-  }
 DELETE_HANDLE(peak_core_FirmwareUpdater)
 DELETE_HANDLE(peak_core_FirmwareUpdateInformation)
 DELETE_HANDLE(peak_core_FirmwareUpdateProgressObserver)

@@ -302,3 +302,38 @@ std::shared_ptr<ProducerObj> loadProducer(const std::string& path, std::string& 
 std::shared_ptr<PortObj> makePort(const Module& m);
 
 }  // namespace standin
+
+// ---- entry point shapes shared by the .cpp files (used after `using namespace standin;`) ----------
+#define DELETE_HANDLE(Name) \
+  PEAK_API void CSharp_delete_##Name(Ref* r) { \
+    GUARD; \
+    delete r; \
+  }
+#define UPCAST(Name) \
+  PEAK_API void* CSharp_##Name##_SWIGSmartPtrUpcast(Ref* r) { \
+    GUARD; \
+    return r ? new Ref(r->p) : nullptr; \
+  }
+#define GET(R, Name, T, fallback, expr) \
+  PEAK_API R CSharp_##Name(void* h) { \
+    GUARD; \
+    T* o = get<T>(h); \
+    return o ? (R)(expr) : (R)(fallback); \
+  }
+#define STRING_OF(Name, T, expr) \
+  PEAK_API char* CSharp_##Name(void* h) { \
+    GUARD; \
+    T* o = get<T>(h); \
+    return o ? ret(expr) : nullptr; \
+  }
+#define DIRECTOR(Name) \
+  PEAK_API void* CSharp_new_##Name() { return new Director(); } \
+  PEAK_API void CSharp_delete_##Name(Director* d) { \
+    GUARD; \
+    d->dead = true; \
+    d->fn = nullptr; \
+  } \
+  PEAK_API void CSharp_##Name##_director_connect(Director* d, void* fn) { \
+    GUARD; \
+    d->fn = fn; \
+  }

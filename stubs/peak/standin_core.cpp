@@ -244,17 +244,6 @@ PEAK_API char* CSharp_std_StringCollection_getitem(std::vector<std::string>* c, 
 }
 
 // ---- directors ------------------------------------------------------------------------------------
-#define DIRECTOR(Name) \
-  PEAK_API void* CSharp_new_##Name() { return new Director(); } \
-  PEAK_API void CSharp_delete_##Name(Director* d) { \
-    GUARD; \
-    d->dead = true; \
-    d->fn = nullptr; \
-  } \
-  PEAK_API void CSharp_##Name##_director_connect(Director* d, void* fn) { \
-    GUARD; \
-    d->fn = fn; \
-  }
 DIRECTOR(DeviceManagerSystemFound)
 DIRECTOR(DeviceManagerInterfaceFound)
 DIRECTOR(DeviceManagerInterfaceLost)

@@ -120,29 +120,6 @@ void advance(DeviceObj& d) {
 
 using namespace standin;
 
-#define DELETE_HANDLE(Name) \
-  PEAK_API void CSharp_delete_##Name(Ref* r) { \
-    GUARD; \
-    delete r; \
-  }
-#define UPCAST(Name) \
-  PEAK_API void* CSharp_##Name##_SWIGSmartPtrUpcast(Ref* r) { \
-    GUARD; \
-    return r ? new Ref(r->p) : nullptr; \
-  }
-#define GET(R, Name, T, fallback, expr) \
-  PEAK_API R CSharp_##Name(void* h) { \
-    GUARD; \
-    T* o = get<T>(h); \
-    return o ? (R)(expr) : (R)(fallback); \
-  }
-#define STRING_OF(Name, T, expr) \
-  PEAK_API char* CSharp_##Name(void* h) { \
-    GUARD; \
-    T* o = get<T>(h); \
-    return o ? ret(expr) : nullptr; \
-  }
-
 DELETE_HANDLE(peak_core_Device)
 DELETE_HANDLE(peak_core_RemoteDevice)
 DELETE_HANDLE(peak_core_Port)

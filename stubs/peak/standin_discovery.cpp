@@ -245,22 +245,6 @@ RawInfo* moduleInfo(Module* o, int command) {
 
 using namespace standin;
 
-#define DELETE_HANDLE(Name) \
-  PEAK_API void CSharp_delete_##Name(Ref* r) { \
-    GUARD; \
-    delete r; \
-  }
-#define UPCAST(Name) \
-  PEAK_API void* CSharp_##Name##_SWIGSmartPtrUpcast(Ref* r) { \
-    GUARD; \
-    return r ? new Ref(r->p) : nullptr; \
-  }
-#define STRING_OF(Name, T, expr) \
-  PEAK_API char* CSharp_##Name(void* h) { \
-    GUARD; \
-    T* o = get<T>(h); \
-    return o ? ret(expr) : nullptr; \
-  }
 #define REGISTER(Name, T, Event, list) \
   PEAK_API void CSharp_##Name##_Register##Event(void* h, Director* cb) { \
     GUARD; \
