@@ -4,6 +4,7 @@ using Jallavia.Hardware.Device;
 using Jallavia.Hardware.Device.Devices.Cameras;
 using Jallavia.Hardware.Device.Devices.Motors;
 using Jallavia.Hardware.Device.Util;
+using NLog;
 
 namespace Jallavia.Hardware.Host;
 
@@ -45,6 +46,8 @@ public static class Program
             return args.Length == 0 ? 0 : 2;
         }
 
+        // The plug-ins log through NLog; as the loading program would, Host sends Info and above to stderr.
+        LogManager.Setup().LoadConfiguration(c => c.ForLogger().FilterMinLevel(LogLevel.Info).WriteToConsole(stderr: true));
         try
         {
             var type = FindType(args[0]);

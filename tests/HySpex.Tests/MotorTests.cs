@@ -8,11 +8,13 @@ using static Jallavia.Hardware.Device.Devices.Motors.MotorDriveMode;
 namespace HySpex.Tests;
 
 [Collection("HySpex")]
-public class MotorTests : StandIn {
+public class MotorTests : StandIn
+{
     private static readonly Time Forever = Time.Forever;
 
     [Fact]
-    public void Stepper_table_moves_homes_and_stops() {
+    public void Stepper_table_moves_homes_and_stops()
+    {
         HySpexStepperTableMotor motor = Table(Stages);
         Assert.Equal((true, "translation", 0f, 500f, 1000f), (motor.SupportVerticalMovement, motor.Type, motor.MinLength, motor.MaxLength, motor.MaxSpeedMm));
         motor.Move(200, Relative, Forward, 1000, Forever);
@@ -33,7 +35,8 @@ public class MotorTests : StandIn {
     }
 
     [Fact]
-    public void Rotation_home_makes_the_current_angle_zero() {
+    public void Rotation_home_makes_the_current_angle_zero()
+    {
         HySpexStepperTableMotor motor = Table("""{ "stages": [ { "type": "rotation", "min": -360, "max": 360, "maxSpeed": 500, "acceleration": 0, "deceleration": 0 } ] }""");
         motor.Move(30, Relative, Forward, 1000, Forever);
         motor.Move(0, Home, Forward, 1000, Forever);
@@ -45,12 +48,14 @@ public class MotorTests : StandIn {
     [InlineData(null, typeof(FileNotFoundException))]
     [InlineData("""{ "stages": [] }""", typeof(StageNotFoundException))]
     [InlineData("""{ "stages": [ { "type": "focus", "min": 0, "max": 2, "maxSpeed": 1, "acceleration": 5, "deceleration": 5 } ] }""", typeof(StageNotFoundException))]
-    public void Initialize_needs_the_json_and_a_translation_stage(string json, Type error) {
+    public void Initialize_needs_the_json_and_a_translation_stage(string json, Type error)
+    {
         Assert.IsType(error, Record.Exception(() => Table(json)));
     }
 
     [Fact]
-    public void Stepper_scan_is_the_base_push_broom_pass() {
+    public void Stepper_scan_is_the_base_push_broom_pass()
+    {
         HySpexStepperTableMotor motor = Table(Stages);
         List<float> events = [];
         motor.Scan("PushBroom", 100, 200, 500, 1000, 1000, () => events.Add(motor.Position), () => events.Add(motor.Position), Forever);
@@ -59,7 +64,8 @@ public class MotorTests : StandIn {
     }
 
     [Fact]
-    public void Core_scan_triggers_each_snapshot_sensor_then_runs_the_swir_pass() {
+    public void Core_scan_triggers_each_snapshot_sensor_then_runs_the_swir_pass()
+    {
         var core = (HySpexCoreScannerTableMotor)Table(Stages, new HySpexCoreScannerTableMotor(), "rgbLocation=10", "lwirLocation=50",
             "lwirMoveBetweenCapture=20", "mwirLocation=150", "lineScannersLocation=400", "activeDevices=RGB,LWIR,MWIR,SWIR");
         HySpexCamera rgb = Keep(new HySpexCamera(new Runtime()) { CameraId = 0 });
@@ -68,15 +74,18 @@ public class MotorTests : StandIn {
         List<(int, int, float)> triggers = [];
         List<float> gateOpen = [];
         bool scanning = true;
-        Task gate = Task.Run(() => {
-            while (Volatile.Read(ref scanning)) {
+        Task gate = Task.Run(() =>
+        {
+            while (Volatile.Read(ref scanning))
+            {
                 float position = core.Position;
                 if (core.IsPositionReached(swir, 0)) gateOpen.Add(position);
                 Thread.Sleep(1);
             }
         });
 
-        core.Scan("Core", 0, 100, 500, 1000, 1000, () => { }, () => Volatile.Write(ref scanning, false), Forever, (id, mode) => {
+        core.Scan("Core", 0, 100, 500, 1000, 1000, () => { }, () => Volatile.Write(ref scanning, false), Forever, (id, mode) =>
+        {
             triggers.Add((id, mode, core.Position));
             return new ManualResetEvent(true);
         });
