@@ -357,6 +357,20 @@ MBX_EXPORT int CSharp_peak_ipl_IntervalDouble_InInterval(void* p, double v) {
   return guard([&] { IntervalDouble& i = ref<IntervalDouble>(p, "self"); return int(v >= i.start && v <= i.end); });
 }
 
+// A value is in range between minimum and maximum on the increment's steps from the minimum.
+struct RangeUInt8 { uint8_t minimum, maximum, increment; };
+MBX_EXPORT void* CSharp_new_peak_ipl_RangeUInt8(uint8_t min, uint8_t max, uint8_t inc) { return new RangeUInt8{min, max, inc}; }
+MBX_EXPORT void CSharp_delete_peak_ipl_RangeUInt8(void* p) { delete static_cast<RangeUInt8*>(p); }
+MBX_EXPORT uint8_t CSharp_peak_ipl_RangeUInt8_Minimum(void* p) { return guard([&] { return ref<RangeUInt8>(p, "self").minimum; }); }
+MBX_EXPORT uint8_t CSharp_peak_ipl_RangeUInt8_Maximum(void* p) { return guard([&] { return ref<RangeUInt8>(p, "self").maximum; }); }
+MBX_EXPORT uint8_t CSharp_peak_ipl_RangeUInt8_Increment(void* p) { return guard([&] { return ref<RangeUInt8>(p, "self").increment; }); }
+MBX_EXPORT int CSharp_peak_ipl_RangeUInt8_InRange(void* p, uint8_t v) {
+  return guard([&] {
+    RangeUInt8& r = ref<RangeUInt8>(p, "self");
+    return int(v >= r.minimum && v <= r.maximum && (r.increment == 0 || (v - r.minimum) % r.increment == 0));
+  });
+}
+
 // ---- Image ----
 
 MBX_EXPORT void* CSharp_new_peak_ipl_Image__SWIG_0() { return new Image(); }
@@ -402,6 +416,8 @@ MBX_EXPORT int CSharp_peak_ipl_Image_Empty(void* p) {
   return guard([&] { Image& i = ref<Image>(p, "self"); return int(!i.data || i.pixelCount() == 0); });
 }
 MBX_EXPORT uint64_t CSharp_peak_ipl_Image_Timestamp(void* p) { return guard([&] { return ref<Image>(p, "self").timestamp; }); }
+// The native image object itself.
+MBX_EXPORT void* CSharp_peak_ipl_Image_BackendHandle(void* p) { return guard([&]() -> void* { return &ref<Image>(p, "self"); }); }
 
 // Scale: default algorithm linear.
 MBX_EXPORT void* CSharp_peak_ipl_Image_Scale__SWIG_0(void* p, void* size, int algorithm) {
@@ -470,6 +486,10 @@ MBX_EXPORT void* CSharp_peak_ipl_PixelLine_Channels(void* p) {
 MBX_EXPORT void* CSharp_peak_ipl_PixelLine_Channel_Values_get(void* p) {
   return guard([&]() -> void* { return &ref<PixelLineChannel>(p, "self").Values; });
 }
+MBX_EXPORT void CSharp_peak_ipl_PixelLine_Channel_Values_set(void* p, void* values) {
+  guard([&] { ref<PixelLineChannel>(p, "self").Values = ref<std::vector<uint32_t>>(values, "value"); });
+}
+MBX_EXPORT void* CSharp_new_peak_ipl_PixelLine_Channel() { return new PixelLineChannel(); }
 MBX_EXPORT void CSharp_delete_peak_ipl_PixelLine_Channel(void* p) { delete static_cast<PixelLineChannel*>(p); }
 
 MBX_EXPORT void* CSharp_new_peak_ipl_PixelRow__SWIG_0(void* image, unsigned row) {
@@ -487,7 +507,9 @@ MBX_EXPORT void* CSharp_peak_ipl_PixelRow_SWIGUpcast(void* p) { return static_ca
 
 MBX_VECTOR_CORE(PixelLineChannelCollection, PixelLineChannel)
 MBX_VECTOR_OBJECTS(PixelLineChannelCollection, PixelLineChannel)
+SWIG_VECTOR_EDIT(MBX_EXPORT, guard, PixelLineChannelCollection, PixelLineChannel, void*, MBX_VEC, MBX_OBJECT, MBX_NEW)
 MBX_VECTOR_CORE(UIntCollection, uint32_t)
 MBX_VECTOR_VALUES(UIntCollection, uint32_t, unsigned)
 MBX_VECTOR_CORE(PixelFormatCollection, int)
 MBX_VECTOR_VALUES(PixelFormatCollection, int, int)
+SWIG_VECTOR_EDIT(MBX_EXPORT, guard, PixelFormatCollection, int, int, MBX_VEC, MBX_VALUE, MBX_NEW)

@@ -29,17 +29,15 @@
 #include <type_traits>
 #include <vector>
 
+#include "../swig_vector.h"
+
 #define MBX_EXPORT extern "C" __attribute__((visibility("default")))
 
 namespace mbx {
 
 // ---- errors and strings (core.cpp) ----
 
-struct ArgumentError : std::runtime_error {
-  std::string param;
-  ArgumentError(const std::string& message, const std::string& paramName)
-    : std::runtime_error(message), param(paramName) {}
-};
+using swigvector::ArgumentError;
 
 void raiseApplication(const std::string& message);
 void raiseArgument(const std::string& message, const std::string& param);
@@ -64,12 +62,7 @@ auto guard(F&& body) -> decltype(body()) {
 }
 
 // The object behind a handle; a zero handle is an argument error naming the parameter.
-template <class T>
-T& ref(void* handle, const char* param) {
-  if (!handle)
-    throw ArgumentError(std::string(param) + " is null", param);
-  return *static_cast<T*>(handle);
-}
+using swigvector::ref;
 
 // ---- pixel formats (core.cpp) ----
 
@@ -208,3 +201,10 @@ Image* convert(const Image& input, int outputFormat, const ValueMap& map, int mo
   MBX_EXPORT void CSharp_std_##Name##_Add(void* v, void* x) {                                    \
     mbx::guard([&] { mbx::ref<std::vector<T>>(v, "self").push_back(mbx::ref<T>(x, "x")); });     \
   }
+
+// Element access for SWIG_VECTOR_EDIT / SWIG_VECTOR_FIND (../swig_vector.h): elements by value or as
+// object handles (copied in).
+#define MBX_VEC(T, v, param) mbx::ref<std::vector<T>>(v, param)
+#define MBX_NEW(T, items) new std::vector<T>(items)
+#define MBX_VALUE(T, x) T(x)
+#define MBX_OBJECT(T, x) mbx::ref<T>(x, "x")

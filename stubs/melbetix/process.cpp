@@ -156,6 +156,17 @@ MBX_EXPORT uint64_t CSharp_peak_ipl_Histogram_HistogramChannel_PixelCount_get(vo
 MBX_EXPORT void* CSharp_peak_ipl_Histogram_HistogramChannel_Bins_get(void* p) {
   return guard([&]() -> void* { return &ref<HistogramChannel>(p, "self").Bins; });
 }
+MBX_EXPORT void CSharp_peak_ipl_Histogram_HistogramChannel_PixelSum_set(void* p, uint64_t v) {
+  guard([&] { ref<HistogramChannel>(p, "self").PixelSum = v; });
+}
+MBX_EXPORT void CSharp_peak_ipl_Histogram_HistogramChannel_PixelCount_set(void* p, uint64_t v) {
+  guard([&] { ref<HistogramChannel>(p, "self").PixelCount = v; });
+}
+MBX_EXPORT void CSharp_peak_ipl_Histogram_HistogramChannel_Bins_set(void* p, void* bins) {
+  guard([&] { ref<HistogramChannel>(p, "self").Bins = ref<std::vector<uint64_t>>(bins, "value"); });
+}
+MBX_EXPORT void* CSharp_new_peak_ipl_Histogram_HistogramChannel() { return new HistogramChannel(); }
+MBX_EXPORT void CSharp_delete_peak_ipl_Histogram_HistogramChannel(void* p) { delete static_cast<HistogramChannel*>(p); }
 
 MBX_VECTOR_CORE(HistogramChannelCollection, HistogramChannel)
 MBX_VECTOR_OBJECTS(HistogramChannelCollection, HistogramChannel)

@@ -271,6 +271,9 @@ extern "C" void* CSharp_new_peak_ipl_RangeDouble(double minimum, double maximum,
 
 MBX_EXPORT void CSharp_delete_peak_ipl_encoder_IEncoder(void* p) { delete static_cast<EncoderPtr*>(p); }
 MBX_EXPORT void CSharp_delete_peak_ipl_encoder_MJPEGEncoder(void* p) { delete static_cast<EncoderPtr*>(p); }
+// The standalone Encoder class (outside the IEncoder hierarchy) holds a default encoder.
+MBX_EXPORT void* CSharp_new_peak_ipl_encoder_Encoder() { return new EncoderPtr(std::make_shared<VideoEncoder>()); }
+MBX_EXPORT void CSharp_delete_peak_ipl_encoder_Encoder(void* p) { delete static_cast<EncoderPtr*>(p); }
 MBX_EXPORT void* CSharp_peak_ipl_encoder_MJPEGEncoder_SWIGSmartPtrUpcast(void* p) {
   return p ? new EncoderPtr(*static_cast<EncoderPtr*>(p)) : nullptr;
 }
@@ -314,6 +317,9 @@ MBX_EXPORT void* CSharp_peak_ipl_encoder_MJPEGEncoder_QualityRange(void* p) {
 
 MBX_EXPORT void CSharp_delete_peak_ipl_container_IContainer(void* p) { delete static_cast<ContainerPtr*>(p); }
 MBX_EXPORT void CSharp_delete_peak_ipl_container_AVIContainer(void* p) { delete static_cast<ContainerPtr*>(p); }
+// The standalone Container class (outside the IContainer hierarchy) holds a default container.
+MBX_EXPORT void* CSharp_new_peak_ipl_container_Container() { return new ContainerPtr(std::make_shared<VideoContainer>()); }
+MBX_EXPORT void CSharp_delete_peak_ipl_container_Container(void* p) { delete static_cast<ContainerPtr*>(p); }
 MBX_EXPORT void* CSharp_peak_ipl_container_AVIContainer_SWIGSmartPtrUpcast(void* p) {
   return p ? new ContainerPtr(*static_cast<ContainerPtr*>(p)) : nullptr;
 }

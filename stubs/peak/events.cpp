@@ -116,6 +116,21 @@ CONTROLLER_GET(unsigned, EventMaxSize, 8 + DATA_SIZE)
 CONTROLLER_GET(unsigned, EventDataMaxSize, DATA_SIZE)
 CONTROLLER_GET(int, ControlledEventType, c->type)
 
+// Info commands: 0 event type, 1 events in queue, 2 events fired, 3 event size, 4 data size (GenTL numbering).
+PEAK_API void* CSharp_peak_core_EventController_Info(void* h, int command) {
+  GUARD;
+  ControllerObj* c = controller(h);
+  if (!c) return nullptr;
+  switch (command) {
+    case 0: return infoI32(c->type);
+    case 1: return infoU64(c->queue.size());
+    case 2: return infoU64(c->fired);
+    case 3: return infoU64(8 + DATA_SIZE);
+    case 4: return infoU64(DATA_SIZE);
+  }
+  return noInfo(command);
+}
+
 PEAK_API void CSharp_peak_core_EventController_FlushEvents(void* h) {
   GUARD;
   if (ControllerObj* c = controller(h)) c->queue.clear();
@@ -173,6 +188,14 @@ EVENT_GET(int, Type, e->type)
 EVENT_GET(uint64_t, ID, e->id)
 EVENT_GET(void*, Data, new std::vector<uint8_t>(e->data))
 EVENT_GET(void*, RawData, new std::vector<uint8_t>(e->raw))
+// Info commands: 0 event ID, 1 data, 2 numeric event ID (GenTL numbering).
+PEAK_API void* CSharp_peak_core_Event_Info(void* h, int command) {
+  GUARD;
+  EventObj* e = get<EventObj>(h);
+  if (!e) return nullptr;
+  if (command == 0 || command == 2) return infoU64(e->id);
+  return command == 1 ? infoBuffer(e->data) : noInfo(command);
+}
 
 PEAK_API BOOL CSharp_peak_core_NodeMap_HasEventSupportedData(void* h, void* event) {
   GUARD;

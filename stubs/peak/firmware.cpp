@@ -74,15 +74,15 @@ static std::shared_ptr<InfoObj> collect(void* h, const char* path, void* device)
       for (std::string m; std::getline(ss, m, ',');) info->models.push_back(trim(m));
     } else if (key == "Step") {
       std::stringstream ss(v);
-      std::string name;
+      std::string name, text;
       long ms = -1;
       ss >> name >> ms;
-      std::getline(ss, v);
+      std::getline(ss, text);
       int step = -1;
       for (int i = 0; i < 7; ++i)
         if (name == STEPS[i]) step = i;
       if (step < 0 || ms < 0) error = "expected 'Step: <step> <ms> [text]'";
-      info->steps.push_back({step, uint32_t(ms), trim(v)});
+      info->steps.push_back({step, uint32_t(ms), trim(text)});
     } else error = "unknown key '" + key + "'";
     if (!error.empty()) error = std::string(path) + " line " + std::to_string(n) + ": " + error;
   }

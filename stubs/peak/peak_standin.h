@@ -113,12 +113,15 @@ void fireObj(const Registry& r, const P& o);
 
 // ---- raw information, collections ------------------------------------------------------------
 struct RawInfo {
-  int dataType = 0;  // 1 string (bytes with a final 0), 5 int32, 8 uint64
+  int dataType = 0;  // 1 string (bytes with a final 0), 5 int32, 8 uint64, 13 buffer
   std::vector<uint8_t> data;
 };
 RawInfo* infoString(const std::string& s);
 RawInfo* infoU64(uint64_t v);
+RawInfo* infoI32(int32_t v);
+RawInfo* infoBuffer(const std::vector<uint8_t>& bytes);
 RawInfo* moduleInfo(Module* o, int command);  // Info(command) of modules and descriptors
+RawInfo* noInfo(int command);                 // raises NOT_AVAILABLE for an Info command an object lacks
 // Object collections (std_*Collection of wrapper objects, including FirmwareUpdateInformationCollection
 // and PortURLCollection) are ObjColl; their getitem hands out a new handle. Value collections are plain
 // vectors: ByteCollection std::vector<uint8_t>, LongCollection std::vector<int64_t>, DoubleCollection

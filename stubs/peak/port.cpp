@@ -155,6 +155,23 @@ URL_GET(int, FileVersionSubminor, u->version[2])
 URL_GET(int, FileSchemaVersionMajor, 1)
 URL_GET(int, FileSchemaVersionMinor, 1)
 URL_GET(void*, ParentPort, handle(u->port.lock()))
+// Info commands in GenTL numbering, answering as the getters above.
+PEAK_API void* CSharp_peak_core_PortURL_Info(void* h, int command) {
+  GUARD;
+  PortURLObj* u = get<PortURLObj>(h);
+  if (!u) return nullptr;
+  switch (command) {
+    case 0: return infoString(u->url);
+    case 1: case 2: return infoI32(1);  // schema version 1.1
+    case 3: case 4: case 5: return infoI32(u->version[command - 3]);
+    case 6: return infoBuffer({});
+    case 7: return infoU64(u->address);
+    case 8: return infoU64(u->size);
+    case 9: return infoI32(0);
+    case 10: return infoString(u->fileName);
+  }
+  return noInfo(command);
+}
 
 // ---- RegisterNode -----------------------------------------------------------------------------------
 #define REGISTER_GET(R, Name, expr)                                                                  \

@@ -2,6 +2,7 @@
 // and string callbacks), handles, library start/close/version, Timeout, RawInformation, the std
 // collections and the director (callback) objects. Reads nothing itself; see peak_standin.h.
 #include "peak_standin.h"
+#include "../swig_vector.h"
 
 #include <cstring>
 
@@ -116,6 +117,20 @@ RawInfo* infoU64(uint64_t v) {
   return r;
 }
 
+RawInfo* infoI32(int32_t v) {
+  auto* r = infoU64(uint32_t(v));
+  r->dataType = 5;
+  r->data.resize(4);
+  return r;
+}
+
+RawInfo* infoBuffer(const std::vector<uint8_t>& bytes) {
+  auto* r = new RawInfo();
+  r->dataType = 13;
+  r->data = bytes;
+  return r;
+}
+
 void* coll(const std::vector<P>& v) { return new ObjColl{v}; }
 
 Manager& manager() {
@@ -225,6 +240,31 @@ PEAK_API void* CSharp_std_DeviceDescriptorCollection_getitemcopy(ObjColl* c, int
 PEAK_API void* CSharp_std_EnumerationEntryNodeCollection_getitemcopy(ObjColl* c, int i) {
   return CSharp_std_EnumerationEntryNodeCollection_getitem(c, i);
 }
+
+// The editing and searching members (../swig_vector.h); an object element crosses as a handle (zero for
+// none) and compares by the object it stands for.
+template <class F> static auto vectorCall(F&& body) -> decltype(body()) {
+  GUARD;
+  try {
+    return body();
+  } catch (const swigvector::ArgumentError& e) {
+    failArg(e.what(), e.param.c_str());
+  }
+  if constexpr (!std::is_void_v<decltype(body())>) return {};
+}
+#define OBJ_VEC(T, c, param) swigvector::ref<ObjColl>(c, param).v
+#define OBJ_NEW(T, items) new ObjColl{items}
+#define OBJ_ELEM(T, x) ((x) ? static_cast<Ref*>(x)->p : P())
+#define VALUE_VEC(T, c, param) swigvector::ref<std::vector<T>>(c, param)
+#define VALUE_NEW(T, items) new std::vector<T>(items)
+#define VALUE_ELEM(T, x) T(x)
+SWIG_VECTOR_EDIT(PEAK_API, vectorCall, SystemCollection, P, void*, OBJ_VEC, OBJ_ELEM, OBJ_NEW)
+SWIG_VECTOR_EDIT(PEAK_API, vectorCall, DeviceDescriptorCollection, P, void*, OBJ_VEC, OBJ_ELEM, OBJ_NEW)
+SWIG_VECTOR_FIND(PEAK_API, vectorCall, DeviceDescriptorCollection, P, void*, OBJ_VEC, OBJ_ELEM)
+SWIG_VECTOR_EDIT(PEAK_API, vectorCall, EnumerationEntryNodeCollection, P, void*, OBJ_VEC, OBJ_ELEM, OBJ_NEW)
+SWIG_VECTOR_FIND(PEAK_API, vectorCall, EnumerationEntryNodeCollection, P, void*, OBJ_VEC, OBJ_ELEM)
+SWIG_VECTOR_EDIT(PEAK_API, vectorCall, DoubleCollection, double, double, VALUE_VEC, VALUE_ELEM, VALUE_NEW)
+SWIG_VECTOR_FIND(PEAK_API, vectorCall, DoubleCollection, double, double, VALUE_VEC, VALUE_ELEM)
 
 #define VALUE_COLLECTION(Name, T) \
   PEAK_API void CSharp_delete_std_##Name(std::vector<T>* c) { delete c; } \

@@ -450,6 +450,8 @@ PEAK_API void CSharp_delete_peak_core_DeviceReconnectInformation(ReconnectInfo* 
 PEAK_API BOOL CSharp_peak_core_DeviceReconnectInformation_IsSuccessful(ReconnectInfo* o) { return o->successful; }
 PEAK_API BOOL CSharp_peak_core_DeviceReconnectInformation_IsRemoteDeviceAcquisitionRunning(ReconnectInfo* o) { return o->acquisitionRunning; }
 PEAK_API BOOL CSharp_peak_core_DeviceReconnectInformation_IsRemoteDeviceConfigurationRestored(ReconnectInfo* o) { return o->configurationRestored; }
+// The error flags, a new value the caller owns: bit 0 when the reconnect failed.
+PEAK_API void* CSharp_peak_core_DeviceReconnectInformation_GetErrorFlags(ReconnectInfo* o) { return new int32_t(o->successful ? 0 : 1); }
 
 // Control entry for tests and tries (not part of the SDK): every device with this serial number drops
 // off and comes back. For an open device DeviceLost and DeviceDisconnected fire, the camera returns

@@ -237,6 +237,10 @@ RawInfo* moduleInfo(Module* o, int command) {
     case 8: return infoString(o->version);
     case 9: return infoU64(1000000000ull);
   }
+  return noInfo(command);
+}
+
+RawInfo* noInfo(int command) {
   fail("NOT_AVAILABLE", "Info command " + std::to_string(command) + " is not available");
   return nullptr;
 }

@@ -44,6 +44,34 @@ public class IplTests {
     }
   }
 
+  [Fact]
+  public void Collections_TheLibraryHandsOut_AreEditableCopies() {
+    using var image = Make(PixelFormatName.Mono8, 3, 2, 1, 2, 3, 4, 5, 6);
+    using var row = new PixelRow(image, 1);
+    using var channels = row.Channels();
+    using var copy = new PixelLine.Channel { Values = channels[0].Values };
+    channels.Add(copy);
+    channels.Insert(0, new PixelLine.Channel());
+    Assert.Equal(new[] { 0, 3, 3 }, channels.Cast<PixelLine.Channel>().Select(c => c.Values.Count));
+    channels.RemoveAt(0);
+    Assert.Equal(new uint[] { 4, 5, 6 }, channels[1].Values);
+    channels.Clear();
+    Assert.True(channels.IsEmpty);
+    using (var again = row.Channels())
+      Assert.Equal(1, again.Count);
+
+    using var converter = new ImageConverter();
+    using var outputs = converter.SupportedOutputPixelFormatNames(PixelFormatName.BayerRG8);
+    var count = outputs.Count;
+    outputs.Insert(0, PixelFormatName.Mono16);
+    outputs[1] = PixelFormatName.Mono12;
+    outputs.SetRange(count - 1, outputs.GetRange(0, 2));
+    Assert.Equal(new[] { PixelFormatName.Mono16, PixelFormatName.Mono12 }, outputs.GetRange(count - 1, 2));
+    Assert.Throws<ArgumentException>(() => outputs.SetRange(count, outputs.GetRange(0, 2)));
+    outputs.Clear();
+    Assert.Equal(0, outputs.Count);
+  }
+
   [Theory]
   [InlineData(PixelFormatName.Mono12, "Mono12", 1u, 12u, 16u, 4095u, BayerPattern.None)]
   [InlineData(PixelFormatName.BGRa8, "BGRa8", 4u, 8u, 32u, 255u, BayerPattern.None)]

@@ -70,7 +70,7 @@ public class FirmwareTests : PeakTest
         var camera = Camera();
         using var updater = new FirmwareUpdater();
         var info = updater.CollectFirmwareUpdateInformation(Firmware("# firmware", "Version: 2.1.0", "Models: CAM-50, CAM-100",
-            "VersionStyle: Semantic", "UserSetPersistence: Full", "Step: UploadFile 20 Writing the image", "Step: ResetDevice 8 Restart"), camera)[0];
+            "VersionStyle: Semantic", "UserSetPersistence: Full", "Step: UploadFile 20 Writing the image", "Step: ResetDevice 8"), camera)[0];
         Assert.Equal((true, "2.1.0", FirmwareUpdateVersionStyle.Semantic, FirmwareUpdatePersistence.Full, FirmwareUpdatePersistence.None),
             (info.IsValid(), info.Version(), info.VersionStyle(), info.UserSetPersistence(), info.SequencerSetPersistence()));
         var seen = new List<string>();
@@ -85,7 +85,7 @@ public class FirmwareTests : PeakTest
         updater.UpdateDevice(camera, info, observer);
 
         Assert.Equal(["started 2.1.0 28", "UploadFile 20 Writing the image", "UploadFile 25%", "UploadFile 50%", "UploadFile 75%",
-            "UploadFile 100%", "UploadFile done", "ResetDevice 8 Restart", "ResetDevice 25%", "ResetDevice 50%", "ResetDevice 75%",
+            "UploadFile 100%", "UploadFile done", "ResetDevice 8 ", "ResetDevice 25%", "ResetDevice 50%", "ResetDevice 75%",
             "ResetDevice 100%", "ResetDevice done", "finished"], seen);
         using (var device = camera.OpenDevice(DeviceAccessType.Control))
             Assert.Equal("2.1.0", Nodes(device).FindNodeString("DeviceFirmwareVersion").Value());
@@ -126,7 +126,7 @@ public class FileAccessTests : PeakTest
             file.Write(new ByteCollection("hello world"u8.ToArray()));
             file.Write(new ByteCollection("W"u8.ToArray()), 6);
             Assert.Equal(65536ul, file.MaxSize());
-            Assert.Contains("PEAK_RETURN_CODE_OUT_OF_RANGE", ErrorOf(() => file.Write(new ByteCollection(new byte[10]), 65530)));
+            Assert.Contains("size 65537 are outside file UserFile1 (65536 bytes)", ErrorOf(() => file.Write(new ByteCollection(new byte[65537]), 0)));
             Assert.Contains("has no file UserFile7", ErrorOf(() => new FileAdapter(Nodes(device), "UserFile7")));
         }
 

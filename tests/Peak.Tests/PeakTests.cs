@@ -107,6 +107,36 @@ public class DeviceManagerTests : PeakTest
         manager.Reset();
         Assert.Empty(manager.Devices());
     }
+
+    [Fact]
+    public void DeviceList_IsAnEditableCopy_WhoseElementsCompareByDevice()
+    {
+        var manager = DeviceManager.Instance();
+        manager.AddProducerLibrary(Producer("a.cti", "S1; CAM-100; eth0; 64; 32", "S2; CAM-200; eth0; 64; 32"));
+        manager.Update(DeviceManager.UpdatePolicy.DontScanEnvironmentForProducerLibraries);
+        using var devices = manager.Devices();
+        var (s1, s2) = (devices[0], devices[1]);
+        Assert.False(devices.IsEmpty);
+        Assert.Equal(1, manager.Devices().IndexOf(s2));
+
+        devices.Insert(0, s2);
+        devices.Add(s1);
+        devices.AddRange(devices.GetRange(1, 2));
+        Assert.Equal(["S2", "S1", "S2", "S1", "S1", "S2"], devices.Select(d => d.SerialNumber()));
+        Assert.Equal(4, devices.LastIndexOf(s1));
+        devices.RemoveRange(3, 3);
+        devices[0] = s1;
+        Assert.True(devices.Remove(s1));
+        devices.Reverse();
+        Assert.Equal(["S2", "S1"], devices.Select(d => d.SerialNumber()));
+        Assert.Throws<ArgumentException>(() => devices.Insert(3, s1));
+        Assert.Throws<ArgumentException>(() => devices.GetRange(1, 2));
+
+        devices.Clear();
+        Assert.True(devices.IsEmpty);
+        Assert.False(devices.Contains(s1));
+        Assert.Equal(2, manager.Devices().Count);
+    }
 }
 
 [Collection("peak library")]
