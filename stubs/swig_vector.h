@@ -78,7 +78,7 @@ void setRange(std::vector<T>& v, int index, const std::vector<T>& values) {
     });                                                                                                        \
   }                                                                                                            \
   EXPORT void CSharp_std_##Name##_AddRange(void* c, void* o) {                                                 \
-    CALL([&] { swigvector::insert(VEC(T, c, "self"), int(VEC(T, c, "self").size()), VEC(T, o, "values")); });  \
+    CALL([&] { auto& v = VEC(T, c, "self"); swigvector::insert(v, int(v.size()), VEC(T, o, "values")); });     \
   }                                                                                                            \
   EXPORT void* CSharp_std_##Name##_GetRange(void* c, int i, int n) {                                           \
     return CALL([&]() -> void* {                                                                               \
@@ -130,6 +130,11 @@ void setRange(std::vector<T>& v, int index, const std::vector<T>& values) {
   EXPORT void CSharp_std_##Name##_SetRange(void* c, int i, void* o) {                                          \
     CALL([&] { swigvector::setRange(VEC(T, c, "self"), i, VEC(T, o, "values")); });                            \
   }
+
+// Element access for a collection that is a plain std::vector<T> of values.
+#define SWIG_VECTOR_OF(T, c, param) swigvector::ref<std::vector<T>>(c, param)
+#define SWIG_VECTOR_NEW(T, items) new std::vector<T>(items)
+#define SWIG_VECTOR_VALUE(T, x) T(x)
 
 // Searching members, for collections whose elements compare with == (beside SWIG_VECTOR_EDIT).
 #define SWIG_VECTOR_FIND(EXPORT, CALL, Name, T, Arg, VEC, ELEM)                                                \

@@ -507,9 +507,9 @@ MBX_EXPORT void* CSharp_peak_ipl_PixelRow_SWIGUpcast(void* p) { return static_ca
 
 MBX_VECTOR_CORE(PixelLineChannelCollection, PixelLineChannel)
 MBX_VECTOR_OBJECTS(PixelLineChannelCollection, PixelLineChannel)
-SWIG_VECTOR_EDIT(MBX_EXPORT, guard, PixelLineChannelCollection, PixelLineChannel, void*, MBX_VEC, MBX_OBJECT, MBX_NEW)
+SWIG_VECTOR_EDIT(MBX_EXPORT, guard, PixelLineChannelCollection, PixelLineChannel, void*, SWIG_VECTOR_OF, MBX_OBJECT, SWIG_VECTOR_NEW)
 MBX_VECTOR_CORE(UIntCollection, uint32_t)
 MBX_VECTOR_VALUES(UIntCollection, uint32_t, unsigned)
 MBX_VECTOR_CORE(PixelFormatCollection, int)
 MBX_VECTOR_VALUES(PixelFormatCollection, int, int)
-SWIG_VECTOR_EDIT(MBX_EXPORT, guard, PixelFormatCollection, int, int, MBX_VEC, MBX_VALUE, MBX_NEW)
+SWIG_VECTOR_EDIT(MBX_EXPORT, guard, PixelFormatCollection, int, int, SWIG_VECTOR_OF, SWIG_VECTOR_VALUE, SWIG_VECTOR_NEW)

@@ -202,9 +202,5 @@ Image* convert(const Image& input, int outputFormat, const ValueMap& map, int mo
     mbx::guard([&] { mbx::ref<std::vector<T>>(v, "self").push_back(mbx::ref<T>(x, "x")); });     \
   }
 
-// Element access for SWIG_VECTOR_EDIT / SWIG_VECTOR_FIND (../swig_vector.h): elements by value or as
-// object handles (copied in).
-#define MBX_VEC(T, v, param) mbx::ref<std::vector<T>>(v, param)
-#define MBX_NEW(T, items) new std::vector<T>(items)
-#define MBX_VALUE(T, x) T(x)
+// Object elements for SWIG_VECTOR_EDIT (../swig_vector.h): handles, copied in.
 #define MBX_OBJECT(T, x) mbx::ref<T>(x, "x")

@@ -255,16 +255,13 @@ template <class F> static auto vectorCall(F&& body) -> decltype(body()) {
 #define OBJ_VEC(T, c, param) swigvector::ref<ObjColl>(c, param).v
 #define OBJ_NEW(T, items) new ObjColl{items}
 #define OBJ_ELEM(T, x) ((x) ? static_cast<Ref*>(x)->p : P())
-#define VALUE_VEC(T, c, param) swigvector::ref<std::vector<T>>(c, param)
-#define VALUE_NEW(T, items) new std::vector<T>(items)
-#define VALUE_ELEM(T, x) T(x)
 SWIG_VECTOR_EDIT(PEAK_API, vectorCall, SystemCollection, P, void*, OBJ_VEC, OBJ_ELEM, OBJ_NEW)
 SWIG_VECTOR_EDIT(PEAK_API, vectorCall, DeviceDescriptorCollection, P, void*, OBJ_VEC, OBJ_ELEM, OBJ_NEW)
 SWIG_VECTOR_FIND(PEAK_API, vectorCall, DeviceDescriptorCollection, P, void*, OBJ_VEC, OBJ_ELEM)
 SWIG_VECTOR_EDIT(PEAK_API, vectorCall, EnumerationEntryNodeCollection, P, void*, OBJ_VEC, OBJ_ELEM, OBJ_NEW)
 SWIG_VECTOR_FIND(PEAK_API, vectorCall, EnumerationEntryNodeCollection, P, void*, OBJ_VEC, OBJ_ELEM)
-SWIG_VECTOR_EDIT(PEAK_API, vectorCall, DoubleCollection, double, double, VALUE_VEC, VALUE_ELEM, VALUE_NEW)
-SWIG_VECTOR_FIND(PEAK_API, vectorCall, DoubleCollection, double, double, VALUE_VEC, VALUE_ELEM)
+SWIG_VECTOR_EDIT(PEAK_API, vectorCall, DoubleCollection, double, double, SWIG_VECTOR_OF, SWIG_VECTOR_VALUE, SWIG_VECTOR_NEW)
+SWIG_VECTOR_FIND(PEAK_API, vectorCall, DoubleCollection, double, double, SWIG_VECTOR_OF, SWIG_VECTOR_VALUE)
 
 #define VALUE_COLLECTION(Name, T) \
   PEAK_API void CSharp_delete_std_##Name(std::vector<T>* c) { delete c; } \
