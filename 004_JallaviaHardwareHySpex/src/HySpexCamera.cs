@@ -106,6 +106,7 @@ public class HySpexCamera : Device.Devices.Cameras.Camera, IModes, ITemperatureC
         if (_instance == null || (_settingsFolderPath != setFilePath && IsHySpexDirectory(setFilePath)))
         {
             _instance?.Dispose();
+            _hyspexLoggerCallback?.Dispose();
             _settingsFolderPath = setFilePath;
 
             Logger.Info("HySpexLibrary version: " + CameraManager.getLibraryVersion());
@@ -721,7 +722,7 @@ public class HySpexCamera : Device.Devices.Cameras.Camera, IModes, ITemperatureC
     {
         // This allows 3 s plus 110% of one frame period. The period is in microseconds, so 100000
         // µs adds 110 ms.
-        var timeout = (uint)(3000 + 110 * _camera.getFramePeriod() / 1000);
+        var timeout = (uint)(3000 + 110 * _camera.getFramePeriod() / 100000);
 
         if (ShouldPreformMasterSlaveSequence)
         {
@@ -915,10 +916,7 @@ public class HySpexCamera : Device.Devices.Cameras.Camera, IModes, ITemperatureC
         {
             try
             {
-                if (_instance != null)
-                {
-                    _instanceCounter--;
-                }
+                _instanceCounter--;
 
                 if (_camera != null)
                 {

@@ -271,7 +271,7 @@ public class HySpexStepperTableMotor : MotorDriver
 
     private StageWrapper _focusStage;
 
-    private string _path;
+    private static string _path;
 
 
     ~HySpexStepperTableMotor() { Dispose(false); }
@@ -288,7 +288,7 @@ public class HySpexStepperTableMotor : MotorDriver
         // configuration, so it is torn down and reloaded.
         if (_stageManager != null && path != _path)
         {
-            Dispose(false);
+            Dispose(true);
         }
 
         if (_stageManager == null)
@@ -314,7 +314,7 @@ public class HySpexStepperTableMotor : MotorDriver
                 Logger.Warn(e, "Error reading stages");
                 // Clears the partly built manager so the next Initialize call starts over instead
                 // of reusing it.
-                Dispose(false);
+                Dispose(true);
                 throw;
             }
         }
@@ -333,11 +333,13 @@ public class HySpexStepperTableMotor : MotorDriver
                 tmpStage.getType(out var type);
                 if (type.Equals("focus"))
                 {
+                    _focusStage?.Dispose();
                     _focusStage = new StageWrapper(tmpStage, type);
                     Logger.Info("Focus stage available");
                 }
                 else
                 {
+                    _translationStage?.Dispose();
                     _translationStage = new StageWrapper(tmpStage, type);
                 }
             }
@@ -410,15 +412,17 @@ public class HySpexStepperTableMotor : MotorDriver
     }
 
     /// <summary>
-    /// The focus wrapper is disposed but its field is left set, so SupportVerticalMovement can
-    /// still report true afterwards.
+    /// The finalizer (freeManagedObjectsAlso false) leaves the stages and the shared manager alone,
+    /// since other instances may still use them.
     /// </summary>
     protected void Dispose(bool freeManagedObjectsAlso)
     {
+        if (!freeManagedObjectsAlso) return;
         _translationStage?.Dispose();
         _focusStage?.Dispose();
         _stageManager?.Dispose();
         _stageManager = null;
         _translationStage = null;
+        _focusStage = null;
     }
 }

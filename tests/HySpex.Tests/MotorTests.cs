@@ -1,3 +1,5 @@
+using System.Runtime.CompilerServices;
+using Jallavia.Hardware.Device;
 using Jallavia.Hardware.Device.Devices.Cameras;
 using Jallavia.Hardware.Device.Devices.Motors;
 using Jallavia.Hardware.Device.Util;
@@ -33,6 +35,23 @@ public class MotorTests : StandIn
         Assert.False(motor.IsRunning || motor.IsSpeedReached);
         Assert.Equal((0.5f, 0.5f), motor.CalcDistance(100));
     }
+
+    [Fact]
+    public void A_table_collected_without_Dispose_leaves_the_shared_stages_to_the_one_in_use()
+    {
+        Write("hyspex_auxiliary.json", Stages);
+        Abandon();
+        HySpexStepperTableMotor motor = Table(null);
+        Task move = Task.Run(() => motor.Move(500, Relative, Forward, 500, Forever));
+        Assert.True(SpinWait.SpinUntil(() => motor.IsRunning, 2000));
+        GC.Collect();
+        GC.WaitForPendingFinalizers();
+        Assert.True(move.Wait(5000));
+        Assert.Equal(500f, motor.Position);
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    private void Abandon() => new HySpexStepperTableMotor().Initialize(new CommandArgs(["SetFilePath=" + Dir]));
 
     [Fact]
     public void Rotation_home_makes_the_current_angle_zero()
