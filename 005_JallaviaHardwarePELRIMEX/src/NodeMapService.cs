@@ -305,7 +305,7 @@ namespace Jallavia.Hardware.PELRIMEX
                     node = FindNode<Node>(propName);
                 }
             }
-            catch (Exception) when (!isRetry)
+            catch (Exception e) when (e.Message.Contains("PEAK_RETURN_CODE_INVALID_HANDLE") && !isRetry)
             {
                 SetNewNodeMap();
                 return GetDataTypeSettings(propName, true);

@@ -29,6 +29,8 @@ public class PELRIMEXCamera(IRuntime runtime) : Camera(runtime)
     private Mat? _rgbImage, _lineScanImage;
     private int _imageWidth, _rgbImageHeight, _dataWidth;
     private string _cameraId;
+    // Removes the handlers that GetDeviceDescriptor last added to the shared DeviceManager.
+    private Action? _removeDeviceManagerHandlers;
     public override bool HasIGenSettings { get; } = true;
     public override bool NormalizeMin { get; } = false;
     public override DataSize DataSize { get; } = DataSize.Short;
@@ -355,13 +357,14 @@ public class PELRIMEXCamera(IRuntime runtime) : Camera(runtime)
     private DeviceDescriptor GetDeviceDescriptor()
     {
         var deviceManager = GetDeviceManager();
-        // Handlers are added on each call to the shared DeviceManager instance, so repeated calls,
-        // as in ReInitialize, add duplicate handlers.
-        deviceManager.DeviceFoundEvent += (_, foundDevice) => Logger.Info("Found-Device-Callback: Key=" + foundDevice.Key());
-        deviceManager.DeviceLostEvent += (_, deviceKey) => Logger.Info("Lost-Device-Callback: Key=" + deviceKey);
-        deviceManager.DeviceDisconnectedEvent +=
+        // The handlers of an earlier call, as in ReInitialize, are removed first, so the shared
+        // DeviceManager instance holds one set per camera; Dispose removes the last set.
+        _removeDeviceManagerHandlers?.Invoke();
+        DeviceManager.DeviceFoundEventHandler onFound = (_, foundDevice) => Logger.Info("Found-Device-Callback: Key=" + foundDevice.Key());
+        DeviceManager.DeviceLostEventHandler onLost = (_, deviceKey) => Logger.Info("Lost-Device-Callback: Key=" + deviceKey);
+        DeviceManager.DeviceDisconnectedEventHandler onDisconnected =
             (_, disconnectedDevice) => Logger.Info("Disconnected-Device-Callback: Key=" + disconnectedDevice.Key());
-        deviceManager.DeviceReconnectedEvent += (_, reconnectedDevice, reconnectInformation) =>
+        DeviceManager.DeviceReconnectedEventHandler onReconnected = (_, reconnectedDevice, reconnectInformation) =>
         {
             Logger.Info(
                 $"Reconnected-Device-Callback:\n" +
@@ -377,8 +380,22 @@ public class PELRIMEXCamera(IRuntime runtime) : Camera(runtime)
                 EnsureCompatibleBuffersAndRestartAcquisition(reconnectedDevice, reconnectInformation);
             }
         };
-        deviceManager.DeviceListChangedEvent += (_) =>
+        DeviceManager.DeviceListChangedEventHandler onListChanged = (_) =>
             Logger.Debug("Device-List-Changed-Callback");
+        deviceManager.DeviceFoundEvent += onFound;
+        deviceManager.DeviceLostEvent += onLost;
+        deviceManager.DeviceDisconnectedEvent += onDisconnected;
+        deviceManager.DeviceReconnectedEvent += onReconnected;
+        deviceManager.DeviceListChangedEvent += onListChanged;
+        _removeDeviceManagerHandlers = () =>
+        {
+            deviceManager.DeviceFoundEvent -= onFound;
+            deviceManager.DeviceLostEvent -= onLost;
+            deviceManager.DeviceDisconnectedEvent -= onDisconnected;
+            deviceManager.DeviceReconnectedEvent -= onReconnected;
+            deviceManager.DeviceListChangedEvent -= onListChanged;
+            _removeDeviceManagerHandlers = null;
+        };
 
         var count = deviceManager.Devices().Count(d => d.SerialNumber() == _cameraId);
         // When the same serial number shows up through more than one transport, the one whose
@@ -759,8 +776,9 @@ public class PELRIMEXCamera(IRuntime runtime) : Camera(runtime)
             _isDisposed = true;
             if (disposing)
             {
-                // The device is disposed before the library is closed, pairing with
+                // The handlers and the device go before the library is closed, pairing with
                 // Library.Initialize in Initialize.
+                _removeDeviceManagerHandlers?.Invoke();
                 _device?.Dispose();
                 Library.Close();
                 Logger.Debug("Camera disposed");

@@ -5,6 +5,7 @@ using Jallavia.Hardware.Device;
 using Jallavia.Hardware.Device.Devices.Cameras;
 using Jallavia.Hardware.Device.Util;
 using Jallavia.Hardware.PELRIMEX;
+using NLog;
 using OpenCvSharp;
 using peak.core;
 
@@ -277,6 +278,27 @@ public class PELRIMEXCameraTests : IDisposable
         Assert.Equal(1, peak_standin_ReconnectDevice("4108", true, false, true));
         camera.IntegrationTime = 2000;
         Assert.Equal(2000f, camera.IntegrationTime);
+    }
+
+    [Fact]
+    public void A_reconnect_reaches_the_open_camera_once_after_ReInitialize_and_no_disposed_camera()
+    {
+        var log = new NLog.Targets.MemoryTarget { Layout = "${message}" };
+        LogManager.Setup().LoadConfiguration(c => c.ForLogger().WriteTo(log));
+        peak.Library.Initialize(); // keeps the library open when the first camera is disposed
+        try
+        {
+            Connect().Dispose();
+            using var camera = Connect();
+            camera.ReInitialize();
+            peak_standin_ReconnectDevice("4108", true, false, true);
+            Assert.Single(log.Logs, l => l.StartsWith("Reconnected-Device-Callback"));
+        }
+        finally
+        {
+            peak.Library.Close();
+            LogManager.Configuration = null;
+        }
     }
 
     [Fact]
