@@ -64,7 +64,7 @@ public abstract class AlliedVisionCamera : Camera {
     public override string GetCameraType => DeviceType;
     public override bool Shutter => false;
 
-    public static string[] GetAvailableDevices(CommandArgs i) {
+    public static string[] GetAvailableDevices(CommandArgs args) {
         Vimba sys         = new();
         List<string> cams = [];
 
@@ -108,9 +108,8 @@ public abstract class AlliedVisionCamera : Camera {
 
     public override void Initialize(CommandArgs arguments) {
         DeviceType                   = arguments.GetValueOrThrowException("CameraType");
-        string[] splitStrings        = DeviceType.Split(" ");
         // The Id is the last token of the CameraType string built by GetAvailableDevices.
-        string   cameraId            = splitStrings[^1];
+        string   cameraId            = DeviceType.Split(" ")[^1];
         arguments.ProgressManager.InfoText = "Connecting to " + CameraDisplayName;
         _sys = new Vimba();
         Logger.Info($"Vimba .NET API Version {_sys.Version.major}.{_sys.Version.minor}.{_sys.Version.patch}");
@@ -166,14 +165,14 @@ public abstract class AlliedVisionCamera : Camera {
             // Packet size negotiation is best effort. Failures are swallowed so cameras or links
             // that reject it can still be opened.
             ConnectedCamera.Features["GVSPAdjustPacketSize"].RunCommand();
-            ThreadUtil.AwaitAndReturn((ConnectedCamera.Features["GVSPAdjustPacketSize"].IsCommandDone),
+            ThreadUtil.AwaitAndReturn(ConnectedCamera.Features["GVSPAdjustPacketSize"].IsCommandDone,
                                       new Time.MilliSeconds(15), Time.Forever);
         } catch { }
 
         ConnectedCamera.Features["AcquisitionMode"].EnumValue =  "Continuous";
         // Configure runs once per Initialize. Calling it again would register the handler a second
         // time and count each frame twice.
-        ConnectedCamera.OnFrameReceived                      += new VmbCamera.OnFrameReceivedHandler(OnFrameReceived);
+        ConnectedCamera.OnFrameReceived                      += OnFrameReceived;
     }
 
     private void OnFrameReceived(Frame frame) {

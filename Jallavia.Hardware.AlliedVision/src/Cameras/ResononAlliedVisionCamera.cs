@@ -109,9 +109,9 @@ public class ResononAlliedVisionCamera : AlliedVisionCamera {
         ConnectedCamera.Features["Height"].IntValue  = _currentImager.RoiHeight;
         // The same parsed offset is written to the camera and kept for the wavelength formula.
         ConnectedCamera.Features["OffsetY"].IntValue = _yOffset              = int.Parse(_userData!["Y_offset"]);
-        _a                                                                  = double.Parse((_userData["Coeff A"]), CultureInfo.InvariantCulture);
-        _b                                                                  = double.Parse((_userData["Coeff B"]), CultureInfo.InvariantCulture);
-        _c                                                                  = double.Parse((_userData["Coeff C"]), CultureInfo.InvariantCulture);
+        _a                                                                  = double.Parse(_userData["Coeff A"], CultureInfo.InvariantCulture);
+        _b                                                                  = double.Parse(_userData["Coeff B"], CultureInfo.InvariantCulture);
+        _c                                                                  = double.Parse(_userData["Coeff C"], CultureInfo.InvariantCulture);
     }
 
 
