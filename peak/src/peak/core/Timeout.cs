@@ -72,8 +72,7 @@ public class Timeout : IDisposable {
   /// Each conversion from a ulong allocates a new owned native Timeout.
   /// </summary>
   public static implicit operator Timeout(ulong timeout) {
-    Timeout ret = new Timeout(timeout);
-    return ret;
+    return new Timeout(timeout);
   }
 
   /// <summary>
