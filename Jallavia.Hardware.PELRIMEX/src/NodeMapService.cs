@@ -32,7 +32,7 @@ namespace Jallavia.Hardware.PELRIMEX
             var remainder = increment != 0 ? value % increment : 0;
             // Clamps after snapping, so a value above the maximum becomes the maximum even if that
             // is off-step.
-            var bounded = Math.Max(Math.Min((value - remainder), node.Maximum()), node.Minimum());
+            var bounded = Math.Max(Math.Min(value - remainder, node.Maximum()), node.Minimum());
             node?.SetValue(bounded);
         }
 
@@ -44,7 +44,7 @@ namespace Jallavia.Hardware.PELRIMEX
             var remainder = increment != 0 ? value % increment : 0;
             // Same snapping as the float overload, done in float arithmetic before truncating to
             // int, so very large integer limits lose precision.
-            var bounded = (int)Math.Max(Math.Min((value - remainder), (float)node.Maximum()), (float)node.Minimum());
+            var bounded = (int)Math.Max(Math.Min(value - remainder, (float)node.Maximum()), (float)node.Minimum());
             node?.SetValue(bounded);
         }
 
