@@ -641,7 +641,7 @@ public class PELRIMEXCamera(IRuntime runtime) : Camera(runtime)
             _dataStream.RevokeBuffer(announcedBuffer);
 
         var numBuffersAnnouncedMinRequired = _dataStream.NumBuffersAnnouncedMinRequired();
-        for (var count = 0; (ulong)count < numBuffersAnnouncedMinRequired; ++count)
+        for (var count = 0; count < numBuffersAnnouncedMinRequired; ++count)
         {
             var buffer = _dataStream.AllocAndAnnounceBuffer((uint)payloadSize, IntPtr.Zero);
             _dataStream.QueueBuffer(buffer);
