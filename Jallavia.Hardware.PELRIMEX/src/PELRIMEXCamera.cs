@@ -28,7 +28,7 @@ public class PELRIMEXCamera(IRuntime runtime) : Camera(runtime)
     private bool _isSnapShot;
     private Mat? _rgbImage, _lineScanImage;
     private int _imageWidth, _rgbImageHeight, _dataWidth;
-    private string _cameraId;
+    private string _serialNumber;
     // Removes the handlers that GetDeviceDescriptor last added to the shared DeviceManager.
     private Action? _removeDeviceManagerHandlers;
     public override bool HasIGenSettings { get; } = true;
@@ -397,14 +397,14 @@ public class PELRIMEXCamera(IRuntime runtime) : Camera(runtime)
             _removeDeviceManagerHandlers = null;
         };
 
-        var count = deviceManager.Devices().Count(d => d.SerialNumber() == _cameraId);
+        var count = deviceManager.Devices().Count(d => d.SerialNumber() == _serialNumber);
         // When the same serial number shows up through more than one transport, the one whose
         // system port model name sorts last is chosen.
         var cameraDeviceDescriptor = count switch
         {
-            0 => throw new CodedException(CodedMessage.PELRIMEXError, "No device with Serial Number: " + _cameraId),
-            1 => deviceManager.Devices().Single(d => d.SerialNumber() == _cameraId),
-            _ => deviceManager.Devices().Where(d => d.SerialNumber() == _cameraId)
+            0 => throw new CodedException(CodedMessage.PELRIMEXError, "No device with Serial Number: " + _serialNumber),
+            1 => deviceManager.Devices().Single(d => d.SerialNumber() == _serialNumber),
+            _ => deviceManager.Devices().Where(d => d.SerialNumber() == _serialNumber)
                 .OrderByDescending(d => d.ParentInterface().ParentSystem().Port().ModelName()).First()
         };
 
@@ -422,9 +422,9 @@ public class PELRIMEXCamera(IRuntime runtime) : Camera(runtime)
         _isSnapShot = arguments.GetValueBool("IsSnapshot");
         // The serial number is taken as the last space-separated word, matching the "S/N:
         // <serial>" form produced by GetAvailableDevices.
-        _cameraId = DeviceType.Split(" ").Last();
+        _serialNumber = DeviceType.Split(" ").Last();
         Library.Initialize();
-        Logger.Info("Connecting to camera S/N: " + _cameraId + " using PELRIMEX peak v." + Library.Version());
+        Logger.Info("Connecting to camera S/N: " + _serialNumber + " using PELRIMEX peak v." + Library.Version());
         _device = GetDeviceDescriptor().OpenDevice(DeviceAccessType.Control);
         _nodeMapService = new NodeMapService(this) { NodeMap = _device.RemoteDevice().NodeMaps()[0] };
         Configure(arguments);
