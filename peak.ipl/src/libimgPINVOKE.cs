@@ -111,7 +111,7 @@ partial class libimgPINVOKE {
     /// The delegate is held in a static field so the garbage collector cannot move or collect it
     /// while native code holds its pointer.
     /// </summary>
-    static SWIGWStringDelegate wordDelegate = new SWIGWStringDelegate(CreateWString);
+    static SWIGWStringDelegate wStringDelegate = new SWIGWStringDelegate(CreateWString);
 
     /// <summary>
     /// The marshalling attribute on the parameter must match the one on the delegate type. Both
@@ -125,7 +125,7 @@ partial class libimgPINVOKE {
       // The entry point carries the library name rather than a CSharp_ prefix, unlike the other
       // registration calls. A matching export must exist in libmelbetix_interface, or loading
       // fails with EntryPointNotFoundException on first use.
-      SWIGRegisterWStringCallback_libmelbetix_interface(wordDelegate);
+      SWIGRegisterWStringCallback_libmelbetix_interface(wStringDelegate);
     }
     
     [DllImport("libmelbetix_interface", EntryPoint="SWIGRegisterWStringCallback_libmelbetix_interface")]
