@@ -333,8 +333,7 @@ public class HySpexCamera : Device.Devices.Cameras.Camera, IModes, ITemperatureC
         {
             try
             {
-                uint serialNumber = _camera.getSerialNumber();
-                return serialNumber.ToString();
+                return _camera.getSerialNumber().ToString();
             }
             catch
             {
@@ -527,9 +526,9 @@ public class HySpexCamera : Device.Devices.Cameras.Camera, IModes, ITemperatureC
             message.AppendLine();
             message.AppendLine("Available cameras are:");
             message.AppendLine();
-            for (var i = 0L; i < cameraManager.getCount(); i++)
+            for (uint i = 0; i < cameraManager.getCount(); i++)
             {
-                message.AppendLine(cameraManager.getCameraByIndex((uint)i).getId());
+                message.AppendLine(cameraManager.getCameraByIndex(i).getId());
             }
 
             throw new InvalidOperationException(message.ToString());
@@ -698,7 +697,7 @@ public class HySpexCamera : Device.Devices.Cameras.Camera, IModes, ITemperatureC
         CurrentTemperatureTime = new TemperatureTime(Temperature, PrecisionTime.UtcTicks);
         var bufferElementCount = ImageHeight * ImageWidth;
         // Two bytes per element, matching the UInt16 DataSize.
-        _bufferSize = (int)bufferElementCount * 2;
+        _bufferSize = bufferElementCount * 2;
         byte[] buffer = new byte[_bufferSize];
 
         _dataBuffer = new DataBuffer(ref buffer);
@@ -722,7 +721,7 @@ public class HySpexCamera : Device.Devices.Cameras.Camera, IModes, ITemperatureC
     {
         // This allows 3 s plus 110% of one frame period. The period is in microseconds, so 100000
         // µs adds 110 ms.
-        var timeout = (uint)(3000 + 110 * _camera.getFramePeriod() / 100000);
+        var timeout = 3000 + 110 * _camera.getFramePeriod() / 100000;
 
         if (ShouldPreformMasterSlaveSequence)
         {
