@@ -68,7 +68,7 @@ public class HySpexCamera : Device.Devices.Cameras.Camera, IModes, ITemperatureC
         _instanceCounter++;
     }
 
-    private bool ShouldPreformMasterSlaveSequence =>_isMasterSlaveSequenceActive && _masterSlaveEvent != null;
+    private bool ShouldPerformMasterSlaveSequence =>_isMasterSlaveSequenceActive && _masterSlaveEvent != null;
 
     private static bool IsHySpexDirectory(string settingsFilePath)
     {
@@ -388,10 +388,10 @@ public class HySpexCamera : Device.Devices.Cameras.Camera, IModes, ITemperatureC
             }
 
             uint[] defaultRgbChannels = new uint[3];
-            string[] vars = { "R", "G", "B" };
+            string[] channelNames = { "R", "G", "B" };
             for (int i = 0; i < defaultRgbChannels.Length; i++)
             {
-                _camera?.getParameter("default_" + vars[i], ref defaultRgbChannels[i]);
+                _camera?.getParameter("default_" + channelNames[i], ref defaultRgbChannels[i]);
             }
 
             return $"{BandToString(defaultRgbChannels[0])};{BandToString(defaultRgbChannels[1])};{BandToString(defaultRgbChannels[2])}";
@@ -422,12 +422,12 @@ public class HySpexCamera : Device.Devices.Cameras.Camera, IModes, ITemperatureC
     {
         get
         {
-            var saturationMatrix = _camera.getREMatrix();
+            var reMatrix = _camera.getREMatrix();
             // The matrix is copied as 8 bytes per pixel, Height × Width doubles, and returned as
             // Base64.
-            byte[] saturationBytes = new byte[ImageHeight * ImageWidth * 8];
-            saturationMatrix.copyToBytes(saturationBytes);
-            return Convert.ToBase64String(saturationBytes);
+            byte[] reMatrixBytes = new byte[ImageHeight * ImageWidth * 8];
+            reMatrix.copyToBytes(reMatrixBytes);
+            return Convert.ToBase64String(reMatrixBytes);
         }
     }
 
@@ -723,7 +723,7 @@ public class HySpexCamera : Device.Devices.Cameras.Camera, IModes, ITemperatureC
         // µs adds 110 ms.
         var timeout = 3000 + 110 * _camera.getFramePeriod() / 100000;
 
-        if (ShouldPreformMasterSlaveSequence)
+        if (ShouldPerformMasterSlaveSequence)
         {
             if (_master)
             {
@@ -819,7 +819,7 @@ public class HySpexCamera : Device.Devices.Cameras.Camera, IModes, ITemperatureC
         {
             _camera.releaseImage();
 
-            if (ShouldPreformMasterSlaveSequence)
+            if (ShouldPerformMasterSlaveSequence)
             {
                 if (_master)
                 {
@@ -1013,8 +1013,8 @@ public class HySpexCamera : Device.Devices.Cameras.Camera, IModes, ITemperatureC
                 };
             }
 
-            var localTimestamp = DateTimeOffset.FromUnixTimeSeconds(a_secondsSinceEpoch).AddMilliseconds(a_milliseconds);
-            var message = GetMessage(a_type, a_message, localTimestamp.ToLocalTime());
+            var utcTimestamp = DateTimeOffset.FromUnixTimeSeconds(a_secondsSinceEpoch).AddMilliseconds(a_milliseconds);
+            var message = GetMessage(a_type, a_message, utcTimestamp.ToLocalTime());
 
             if (string.Equals(lastMessage, message))
             {
