@@ -39,9 +39,9 @@ public class HySpexHelper
     public static string HySpexDefaultHome(CommandArgs arguments)
     {
         var defaultPath = GetHySpexDefaultHome();
-        var b = arguments.GetValue("SetFilePath", defaultPath);
+        var setFilePath = arguments.GetValue("SetFilePath", defaultPath);
         // An empty SetFilePath value falls back to the default home folder.
-        if (b.Length > 0) return b;
+        if (setFilePath.Length > 0) return setFilePath;
         return defaultPath;
     }
 
@@ -121,12 +121,12 @@ public class HySpexHelper
 
             if (!camera.getCalibrationMatrixAvailable(matrix)) continue;
 
-            ConstBufferDouble? t1 = camera.getCalibrationMatrix(matrix);
-            var t2 = header.GetMatrix(index);
-            if (t1 == null || t2 == null) continue;
+            ConstBufferDouble? calibrationMatrix = camera.getCalibrationMatrix(matrix);
+            var headerMatrix = header.GetMatrix(index);
+            if (calibrationMatrix == null || headerMatrix == null) continue;
 
             header.availableMatrices[index] = 1; // True
-            t1.copyToDestination(header.GetMatrix(index));
+            calibrationMatrix.copyToDestination(header.GetMatrix(index));
         }
 
         return header;
