@@ -48,9 +48,9 @@ public class HySpexStepperTableMotor : MotorDriver
         {
             get
             {
-                double abs = 0;
-                _stage.getSpeed(ref abs);
-                return (float)(abs * _factor);
+                double speed = 0;
+                _stage.getSpeed(ref speed);
+                return (float)(speed * _factor);
             }
             set
             {
@@ -66,9 +66,9 @@ public class HySpexStepperTableMotor : MotorDriver
         {
             get
             {
-                double abs = 0;
-                _stage.getMaxSpeed(ref abs);
-                return (float)(abs * _factor);
+                double maxSpeed = 0;
+                _stage.getMaxSpeed(ref maxSpeed);
+                return (float)(maxSpeed * _factor);
             }
         }
 
@@ -76,9 +76,9 @@ public class HySpexStepperTableMotor : MotorDriver
         {
             get
             {
-                double abs = 0;
-                _stage.getAbsoluteMin(ref abs);
-                return (float)(abs * _factor);
+                double absoluteMin = 0;
+                _stage.getAbsoluteMin(ref absoluteMin);
+                return (float)(absoluteMin * _factor);
             }
         }
 
@@ -86,9 +86,9 @@ public class HySpexStepperTableMotor : MotorDriver
         {
             get
             {
-                double abs = 0;
-                _stage.getAbsoluteMax(ref abs);
-                return (float)(abs * _factor);
+                double absoluteMax = 0;
+                _stage.getAbsoluteMax(ref absoluteMax);
+                return (float)(absoluteMax * _factor);
             }
         }
 
@@ -140,11 +140,11 @@ public class HySpexStepperTableMotor : MotorDriver
             _stage.getMaxSpeed(ref maxSpeed);
             // The speed is capped at 95% of the stage maximum. For example, with a native maximum
             // of 10 and a request of 200 on a translation stage, 200 / 10 = 20 is capped to 9.5.
-            double speedInFeetPerSecond = Math.Min(maxSpeed * 0.95, speed / _factor);
-            var setSpeedCode = _stage.setSpeed(speedInFeetPerSecond);
+            double nativeSpeed = Math.Min(maxSpeed * 0.95, speed / _factor);
+            var setSpeedCode = _stage.setSpeed(nativeSpeed);
             if (setSpeedCode != hyspex.ReturnCode.r_OK)
             {
-                throw new Exception($"Unable to set speed {speedInFeetPerSecond}. Error code: {setSpeedCode}");
+                throw new Exception($"Unable to set speed {nativeSpeed}. Error code: {setSpeedCode}");
             }
 
 
