@@ -5,7 +5,7 @@ partial class libimgPINVOKE {
 
   /// <summary>
   /// An explicit static constructor keeps the class from being beforefieldinit, so the helper
-  /// fields above are initialized, and the callbacks registered, before the first native call.
+  /// fields of libimgPINVOKE.cs are initialized, and the callbacks registered, before the first native call.
   /// </summary>
   static libimgPINVOKE() {
   }
